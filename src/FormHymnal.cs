@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 namespace Bethlehem
 {
+    public delegate void DataSentHandlerHymnal(bool bChanmiga);
+
     public partial class FormHymnal : Form
     {
         string sFontName;

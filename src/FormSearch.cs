@@ -1848,6 +1848,7 @@ namespace Bethlehem
             this.menuSettings.ShortcutKeys = ((System.Windows.Forms.Keys)(Keys.F11));
             this.menuSettings.Size = new System.Drawing.Size(294, 32);
             this.menuSettings.Text = "설정";
+            this.menuSettings.Click += new System.EventHandler(this.btnSettings_Click);
             // 
             // toolStripSeparator1
             // 

@@ -1,0 +1,113 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The forms share Properties.Settings.Default and one message loop: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Bethlehem.Tests
+{
+    /// <summary>
+    /// Base of the job tests: each starts from the default settings (HOME is a fresh folder, see
+    /// README) and closes the windows it opened. The helpers reach the forms' own handlers and
+    /// controls, as the designer wires them.
+    /// </summary>
+    public abstract class FormTest : IDisposable
+    {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static FormTest()
+        {
+            // The program joins AppDomain.CurrentDomain.BaseDirectory and a file name, as a program
+            // folder ends with a separator; the test host's ApplicationBase has none.
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", All).GetValue(AppDomain.CurrentDomain);
+            if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
+        }
+
+        protected FormTest()
+        {
+            Properties.Settings.Default.Reset();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in new FormCollectionCopy()) f.Dispose();
+        }
+
+        private class FormCollectionCopy : System.Collections.Generic.List<Form>
+        {
+            public FormCollectionCopy() { foreach (Form f in Application.OpenForms) Add(f); }
+        }
+
+        protected static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, All).GetValue(o);
+        }
+
+        protected static void Set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, All).SetValue(o, value);
+        }
+
+        protected static void Call(object o, string method, params object[] args)
+        {
+            try
+            {
+                o.GetType().GetMethod(method, All).Invoke(o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Clicks a button (or menu item) by calling the handler the designer wired to it.</summary>
+        protected static void Click(object form, string handler, string control)
+        {
+            Call(form, handler, Get<object>(form, control), EventArgs.Empty);
+        }
+
+        /// <summary>Types the text into the box and presses Enter.</summary>
+        protected static void Enter(object form, string box, string handler, string text)
+        {
+            TextBox tb = Get<TextBox>(form, box);
+            tb.Text = text;
+            Call(form, handler, tb, new KeyPressEventArgs('\r'));
+        }
+
+        /// <summary>What the HTML view shows: the page written through DocumentText.</summary>
+        protected static string Page(object form, string browser)
+        {
+            return Get<WebBrowser>(form, browser).DocumentText;
+        }
+
+        /// <summary>Answers the next modal window of type T, once its message loop runs.</summary>
+        protected static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T && f.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer((T)f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        protected static FormMain ShowMain()
+        {
+            FormMain main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+    }
+}

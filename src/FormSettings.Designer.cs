@@ -574,7 +574,7 @@ namespace Bethlehem
             // 
             // gbSearch
             // 
-            this.gbSearch.Location = new System.Drawing.Point(8, 424);
+            this.gbSearch.Location = new System.Drawing.Point(8, 524);
             this.gbSearch.Name = "gbSearch";
             this.gbSearch.Size = new System.Drawing.Size(608, 130);
             this.gbSearch.Text = "검색과 추출";
@@ -661,7 +661,7 @@ namespace Bethlehem
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(460, 562);
+            this.btnOK.Location = new System.Drawing.Point(460, 662);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 28);
             this.btnOK.TabIndex = 33;
@@ -670,7 +670,7 @@ namespace Bethlehem
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(541, 562);
+            this.btnCancel.Location = new System.Drawing.Point(541, 662);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 28);
             this.btnCancel.TabIndex = 34;
@@ -682,7 +682,7 @@ namespace Bethlehem
             // 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(624, 598);
+            this.ClientSize = new System.Drawing.Size(624, 698);
             this.Controls.Add(this.gbFont);
             this.Controls.Add(this.gbColor);
             this.Controls.Add(this.gbBCV);

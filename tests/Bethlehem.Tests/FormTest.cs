@@ -85,21 +85,44 @@ namespace Bethlehem.Tests
         /// <summary>Answers the next modal window of type T, once its message loop runs.</summary>
         protected static void Answer<T>(Action<T> answer) where T : Form
         {
+            Answer(f => f is T, f => answer((T)f));
+        }
+
+        private static void Answer(Predicate<Form> which, Action<Form> answer)
+        {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is T && f.Visible)
+                    if (which(f) && f.Visible)
                     {
                         timer.Stop();
                         timer.Dispose();
-                        answer((T)f);
+                        answer(f);
                         return;
                     }
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Runs the action and returns the text of the message box it showed (closed at once), or null.</summary>
+        protected static string Message(Action action)
+        {
+            string text = null;
+            Answer(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                text = Get<string>(f, "msgbox_text");
+                f.Close();
+            });
+            action();
+            for (int i = 0; i < 4 && text == null; i++)
+            {
+                System.Threading.Thread.Sleep(60);
+                Application.DoEvents();
+            }
+            return text;
         }
 
         protected static FormMain ShowMain()

@@ -47,7 +47,7 @@ namespace Bethlehem
         private string sColor2, sColor3;
 
         private string sFontSizeHeb, sFontSizeGrk;
-        public string sCurHbGrk;
+        public string sCurHbGrk = "";
         private string sHGParseFontName = "", sHGParseFontSize = "", sHGPLineHeight;
         private bool bSearchBCVFront;
 

@@ -58,7 +58,7 @@ namespace Bethlehem.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
             }
         }
 
@@ -79,7 +79,7 @@ namespace Bethlehem.Tests
         /// <summary>What the HTML view shows: the page written through DocumentText.</summary>
         protected static string Page(object form, string browser)
         {
-            return Get<WebBrowser>(form, browser).DocumentText;
+            string dbg = Get<WebBrowser>(form, browser).DocumentText; System.IO.File.AppendAllText("/tmp/pages.txt", "\n\n=== " + browser + "\n" + dbg); return dbg;
         }
 
         /// <summary>Answers the next modal window of type T, once its message loop runs.</summary>
@@ -125,12 +125,23 @@ namespace Bethlehem.Tests
             return text;
         }
 
+        /// <summary>Shows the window and activates it, as a window manager does (Xvfb has none).</summary>
+        protected static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Activate(form);
+            return form;
+        }
+
+        protected static void Activate(Form form)
+        {
+            Call(form, "OnActivated", EventArgs.Empty);
+            Application.DoEvents();
+        }
+
         protected static FormMain ShowMain()
         {
-            FormMain main = new FormMain();
-            main.Show();
-            Application.DoEvents();
-            return main;
+            return Show(new FormMain());
         }
     }
 }

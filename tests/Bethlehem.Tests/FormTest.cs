@@ -79,7 +79,7 @@ namespace Bethlehem.Tests
         /// <summary>What the HTML view shows: the page written through DocumentText.</summary>
         protected static string Page(object form, string browser)
         {
-            string dbg = Get<WebBrowser>(form, browser).DocumentText; System.IO.File.AppendAllText("/tmp/pages.txt", "\n\n=== " + browser + "\n" + dbg); return dbg;
+            return Get<WebBrowser>(form, browser).DocumentText;
         }
 
         /// <summary>Answers the next modal window of type T, once its message loop runs.</summary>

@@ -6,13 +6,6 @@ namespace Bethlehem.Tests
 {
     public class CompareTests : FormTest
     {
-        private static FormCompare Compare(FormMain main)
-        {
-            Click(main, "btnCompare_Click", "btnCompare");
-            foreach (Form f in Application.OpenForms) if (f is FormCompare) return Show((FormCompare)f);
-            throw new InvalidOperationException("no compare window");
-        }
-
         private static string BCV(FormCompare compare)
         {
             return Get<Button>(compare, "btnBCV").Text;
@@ -30,7 +23,7 @@ namespace Bethlehem.Tests
         {
             FormMain main = ShowMain();
             Enter(main, "tbDInput", "tbDInput_KeyPress", "요 3:16");
-            FormCompare compare = Compare(main);
+            FormCompare compare = Open<FormCompare>(main, "btnCompare_Click", "btnCompare");
 
             Assert.Equal("요 3:16", BCV(compare));
             Assert.Contains("세상을 향한 사랑을", Page(compare, "wbB1"));
@@ -68,7 +61,7 @@ namespace Bethlehem.Tests
         [Fact]
         public void J15_LayoutsShowTheirPanesAndAreKept()
         {
-            FormCompare compare = Compare(ShowMain());
+            FormCompare compare = Open<FormCompare>(ShowMain(), "btnCompare_Click", "btnCompare");
 
             Layout(compare, 6); // 2 X 4
             foreach (string pane in new[] { "pnlB2", "pnlB4", "pnlB6", "pnlB7", "pnlB8" })

@@ -6,13 +6,6 @@ namespace Bethlehem.Tests
 {
     public class ExtractTests : FormTest
     {
-        private static FormExtract Extract(FormMain main)
-        {
-            Click(main, "btnExtract_Click", "btnExtract");
-            foreach (Form f in Application.OpenForms) if (f is FormExtract) return Show((FormExtract)f);
-            throw new InvalidOperationException("no extract window");
-        }
-
         private static string Run(FormExtract ex, string from, string to)
         {
             Get<TextBox>(ex, "tbFrom").Text = from;
@@ -31,7 +24,7 @@ namespace Bethlehem.Tests
         public void J16_ExtractsTheRangeFromChosenVersions()
         {
             FormMain main = ShowMain();
-            FormExtract ex = Extract(main);
+            FormExtract ex = Open<FormExtract>(main, "btnExtract_Click", "btnExtract");
             Assert.Equal("창 1:1", Get<TextBox>(ex, "tbFrom").Text);
             Choose(ex, "한글성경");
             Choose(ex, "English");
@@ -56,7 +49,7 @@ namespace Bethlehem.Tests
             Assert.NotNull(Message(() => Run(ex, "창 1:1", "xyz")));
 
             Enter(main, "tbDInput", "tbDInput_KeyPress", "요 3:16");
-            Assert.Same(ex, Extract(main));
+            Assert.Same(ex, Open<FormExtract>(main, "btnExtract_Click", "btnExtract"));
             Assert.Equal("요 3:16", Get<TextBox>(ex, "tbFrom").Text);
             Assert.Equal("요 3:16", Get<TextBox>(ex, "tbTo").Text);
         }
@@ -69,7 +62,7 @@ namespace Bethlehem.Tests
             Properties.Settings.Default.ExBCVFront = false;
             Properties.Settings.Default.STextNewLine = true;
             Properties.Settings.Default.IsBCSpace = false;
-            FormExtract ex = Extract(ShowMain());
+            FormExtract ex = Open<FormExtract>(ShowMain(), "btnExtract_Click", "btnExtract");
             Choose(ex, "English");
 
             Assert.Equal("◆ English\r\n\"Sample text: the word calls for light.\"\r\n창1:3\r\n\r\n", Run(ex, "창 1:3", "1:3"));

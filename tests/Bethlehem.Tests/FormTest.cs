@@ -143,5 +143,13 @@ namespace Bethlehem.Tests
         {
             return Show(new FormMain());
         }
+
+        /// <summary>Clicks the main window's button and returns the window it opened, shown and active.</summary>
+        protected static T Open<T>(FormMain main, string handler, string button) where T : Form
+        {
+            Click(main, handler, button);
+            foreach (Form f in Application.OpenForms) if (f is T) return Show((T)f);
+            throw new InvalidOperationException("no " + typeof(T).Name);
+        }
     }
 }

@@ -7,13 +7,6 @@ namespace Bethlehem.Tests
 {
     public class HymnalTests : FormTest
     {
-        private static FormHymnal Hymnal(FormMain main)
-        {
-            Click(main, "btnHymnal_Click", "btnHymnal");
-            foreach (Form f in Application.OpenForms) if (f is FormHymnal) return Show((FormHymnal)f);
-            throw new InvalidOperationException("no hymnal window");
-        }
-
         private static void Chapter(FormHymnal hymnal, string text)
         {
             Enter(hymnal, "tbDChapter", "tbDChapter_KeyPress", text);
@@ -30,7 +23,7 @@ namespace Bethlehem.Tests
         public void J17_HymnalContentsChaptersScoreAndKinds()
         {
             FormMain main = ShowMain();
-            FormHymnal hymnal = Hymnal(main);
+            FormHymnal hymnal = Open<FormHymnal>(main, "btnHymnal_Click", "btnHymnal");
             TreeView tree = Get<TreeView>(hymnal, "tvHymnal");
             Assert.Equal(18, tree.Nodes.Count);
             Assert.Equal("12. 고요한 저녁", tree.Nodes[0].Nodes[0].Nodes[11].Text); // 예배 / 영광송 holds 1-14
@@ -69,7 +62,7 @@ namespace Bethlehem.Tests
         [Fact]
         public void J17_LyricSearchAndItsReShow()
         {
-            FormHymnal hymnal = Hymnal(ShowMain());
+            FormHymnal hymnal = Open<FormHymnal>(ShowMain(), "btnHymnal_Click", "btnHymnal");
             Assert.Equal("찾을 말을 입력하세요.", Message(() => Click(hymnal, "btnFind_Click", "btnFind")));
 
             Get<TextBox>(hymnal, "tbWord1").Text = "은혜";

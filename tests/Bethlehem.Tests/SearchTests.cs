@@ -6,13 +6,6 @@ namespace Bethlehem.Tests
 {
     public class SearchTests : FormTest
     {
-        private static FormSearch Search(FormMain main, string handler, string button)
-        {
-            Click(main, handler, button);
-            foreach (Form f in Application.OpenForms) if (f is FormSearch) return Show((FormSearch)f);
-            throw new InvalidOperationException("no search window");
-        }
-
         private static void Find(FormSearch search, params string[] words)
         {
             Get<TextBox>(search, "tbWord1").Text = words.Length > 0 ? words[0] : "";
@@ -30,7 +23,7 @@ namespace Bethlehem.Tests
         public void J13_WordSearchCountsShowsChapterAndMovesMain()
         {
             FormMain main = ShowMain();
-            FormSearch search = Search(main, "btnSearch_Click", "btnSearch");
+            FormSearch search = Open<FormSearch>(main, "btnSearch_Click", "btnSearch");
             Assert.Equal("한글성경", search.cbbBible.Text);
 
             Find(search, "사랑");
@@ -51,7 +44,7 @@ namespace Bethlehem.Tests
         [Fact]
         public void J13_WordsAreJoinedWithAndInTheBookRange()
         {
-            FormSearch search = Search(ShowMain(), "btnSearch_Click", "btnSearch");
+            FormSearch search = Open<FormSearch>(ShowMain(), "btnSearch_Click", "btnSearch");
 
             Find(search, "예시", "빛");
             string left = Page(search, "wbLeft");
@@ -70,7 +63,7 @@ namespace Bethlehem.Tests
         {
             FormMain main = ShowMain();
             Get<TextBox>(main, "tbSCode").Text = "H216";
-            FormSearch search = Search(main, "btnSCodeSearch_Click", "btnSCodeSearch");
+            FormSearch search = Open<FormSearch>(main, "btnSCodeSearch_Click", "btnSCodeSearch");
             string left = Page(search, "wbLeft");
             Assert.Contains("한글코드 : 창~계 : 3 절.", left);
             Assert.Contains("H216</font>  : 3 회.", left);
@@ -88,7 +81,7 @@ namespace Bethlehem.Tests
         public void J14_ParseTextAndPageBounds()
         {
             Properties.Settings.Default.SearchCodeVersion = "원전분해";
-            FormSearch search = Search(ShowMain(), "menuSearchCode_Click", "menuSearchCode");
+            FormSearch search = Open<FormSearch>(ShowMain(), "menuSearchCode_Click", "menuSearchCode");
 
             Find(search, "H216");
             string left = Page(search, "wbLeft");

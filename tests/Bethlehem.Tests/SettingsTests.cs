@@ -51,9 +51,7 @@ namespace Bethlehem.Tests
         public void J12_SearchAndCompareRedrawWithSettings()
         {
             FormMain main = ShowMain();
-            Click(main, "btnSearch_Click", "btnSearch");
-            FormSearch search = null;
-            foreach (Form f in Application.OpenForms) if (f is FormSearch) search = Show((FormSearch)f);
+            FormSearch search = Open<FormSearch>(main, "btnSearch_Click", "btnSearch");
             Settings(search, dlg =>
             {
                 Get<ComboBox>(dlg, "cbbExBCVPTS").Text = "()";
@@ -63,9 +61,7 @@ namespace Bethlehem.Tests
             Click(search, "btnFindBegin_Click", "btnFindBegin");
             Assert.Contains("<b>(시편 23:1)</b>", Page(search, "wbLeft"));
 
-            Click(main, "btnCompare_Click", "btnCompare");
-            FormCompare compare = null;
-            foreach (Form f in Application.OpenForms) if (f is FormCompare) compare = Show((FormCompare)f);
+            FormCompare compare = Open<FormCompare>(main, "btnCompare_Click", "btnCompare");
             Settings(compare, dlg => Get<ComboBox>(dlg, "cbbBCVPTS").Text = "[]", true);
             Assert.Contains("<font color='blue'>[1]</font>", Page(compare, "wbB1"));
         }

@@ -78,7 +78,7 @@ namespace Bethlehem
         {
             tbResult.Text = "";
             int[] iFrom = bibleinfo.GetBCVfromText(tbFrom.Text, iBook, iChapter);
-            int[] iTo = (iFrom[3] == 0) ? iFrom : bibleinfo.GetBCVfromText(tbTo.Text, iFrom[0], iFrom[1]);
+            int[] iTo = bibleinfo.GetBCVfromText(tbTo.Text, iFrom[0], iFrom[1]);
             if (iFrom[3] == 0 || iTo[3] == 0)
             {
                 MessageBox.Show("성경절을 바르게 입력하세요. 예) 창 1:1", "베들레헴 안내!");

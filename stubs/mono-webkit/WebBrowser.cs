@@ -185,7 +185,6 @@ namespace Mono.WebKit
             internal string text;
             internal Font font;
             internal Color color;
-            internal bool underline;
             internal Image image;
             internal Element owner;
             internal Rectangle rect;
@@ -195,7 +194,7 @@ namespace Mono.WebKit
         {
             internal string family;
             internal float size;
-            internal bool bold, underline, link;
+            internal bool bold, underline;
             internal Color color;
             internal Style Copy() { return (Style)MemberwiseClone(); }
         }
@@ -282,7 +281,7 @@ namespace Mono.WebKit
             if (el.tag == "font") st.color = ParseColor(el.GetAttribute("color"), st.color);
             if (el.tag == "a" && el.GetAttribute("href") != null)
             {
-                st.link = st.underline = true;
+                st.underline = true;
                 st.color = Color.Blue;
             }
             st.size = ParseSize(Declaration(rules, "font-size"), st.size);
@@ -368,7 +367,7 @@ namespace Mono.WebKit
                     lineHeight = Math.Max(lineHeight, (int)Math.Ceiling(font.GetHeight(measure)));
                     if (word == " ") continue;
                 }
-                runs.Add(new Run { text = word, font = font, color = st.color, underline = st.underline, owner = owner, rect = new Rectangle(x, y, w, (int)Math.Ceiling(font.GetHeight(measure))) });
+                runs.Add(new Run { text = word, font = font, color = st.color, owner = owner, rect = new Rectangle(x, y, w, (int)Math.Ceiling(font.GetHeight(measure))) });
                 x += w;
             }
         }

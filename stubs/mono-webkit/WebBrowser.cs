@@ -37,8 +37,8 @@ namespace Mono.WebKit
             Control host = Control.FromHandle(handle);
             view = new PageView(this);
             view.Dock = DockStyle.Fill;
-            if (host != null) host.Controls.Add(view);
             Resize(width, height);
+            if (host != null) host.Controls.Add(view);
             return true;
         }
 
@@ -395,10 +395,15 @@ namespace Mono.WebKit
 
         #region IWebBrowser
 
+        /// <summary>Keeps the host's size; the page view, docked in the host, lays the page out again when it follows.</summary>
         public void Resize(int width, int height)
         {
             this.width = width;
             this.height = height;
+        }
+
+        internal void Relayout()
+        {
             Layout();
             SetScrollTop(scrollTop);
         }
@@ -490,7 +495,7 @@ namespace Mono.WebKit
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            browser.Resize(Width, Height);
+            browser.Relayout();
         }
     }
 }

@@ -1061,32 +1061,32 @@ namespace Bethlehem
                 cbbB1.Focus();
                 cbbB1.DroppedDown = true;
             }
-            else if (sender == menuToCombo2 && pnlB3.Visible)
+            else if (sender == menuToCombo2 && pnlB2.Visible)
             {
                 cbbB2.Focus();
                 cbbB2.DroppedDown = true;
             }
-            else if (sender == menuToCombo3 && pnlB5.Visible)
+            else if (sender == menuToCombo3 && pnlB3.Visible)
             {
                 cbbB3.Focus();
                 cbbB3.DroppedDown = true;
             }
-            else if (sender == menuToCombo4 && pnlB7.Visible)
+            else if (sender == menuToCombo4 && pnlB4.Visible)
             {
                 cbbB4.Focus();
                 cbbB4.DroppedDown = true;
             }
-            else if (sender == menuToCombo5 && pnlB2.Visible)
+            else if (sender == menuToCombo5 && pnlB5.Visible)
             {
                 cbbB5.Focus();
                 cbbB5.DroppedDown = true;
             }
-            else if (sender == menuToCombo6 && pnlB4.Visible)
+            else if (sender == menuToCombo6 && pnlB6.Visible)
             {
                 cbbB6.Focus();
                 cbbB6.DroppedDown = true;
             }
-            else if (sender == menuToCombo7 && pnlB6.Visible)
+            else if (sender == menuToCombo7 && pnlB7.Visible)
             {
                 cbbB7.Focus();
                 cbbB7.DroppedDown = true;

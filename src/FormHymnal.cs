@@ -95,9 +95,11 @@ namespace Bethlehem
                 + "'" + sBackColors[1] + "';" + "} </style> </head><body> </body></html>";
             wbHymnal.DocumentText = sHtmlFrame;     
             // Titles must be loaded before the tree is built, because the tree reads alHTitles.
-            GetHTitelsFormDB();//새찬송가 또는 찬미가 제목 가져오기                 
-            if(bIsChanmiga) AddChanmigaToTreeView();
-            else AddChansongToTreeView();
+            if (GetHTitelsFormDB())//새찬송가 또는 찬미가 제목 가져오기                 
+            {
+                if(bIsChanmiga) AddChanmigaToTreeView();
+                else AddChansongToTreeView();
+            }
            
             // Applies the saved table-of-contents visibility to the layout.
             cbViewContents_Click(sender, e);
@@ -270,7 +272,7 @@ namespace Bethlehem
             }
         }//FormHymnal_FormClosing()----------------
         //==========================
-        void GetHTitelsFormDB()
+        bool GetHTitelsFormDB()
         {
             string sPath = AppDomain.CurrentDomain.BaseDirectory;
             if (bIsChanmiga) sPath += "찬미가.hdb";
@@ -279,7 +281,8 @@ namespace Bethlehem
             if (!File.Exists(sPath))
             {
                 MessageBox.Show(sPath + ")이 존재하지 않습니다.", "베들레헴 안내");
-                return;
+                tvHymnal.Nodes.Clear();
+                return false;
             }
 
             SQLiteConnection m_dbConnection = new SQLiteConnection("Data Source=" + sPath + ";");
@@ -295,6 +298,7 @@ namespace Bethlehem
             }
             sqLiteDataReader.Close();
             m_dbConnection.Close();
+            return true;
         }//GetHTitelsFormDB() END
         //--------------------------   
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
@@ -478,10 +482,12 @@ namespace Bethlehem
                 {
                     // A missing entry makes GetEntry return null. The NullReferenceException that
                     // follows is caught below, like a bad archive, and only a message is shown.
-                    ZipArchive zipArchive = ZipFile.OpenRead(sCmpFilePath);
-                    ZipArchiveEntry zipArchiveEntry 
-                        = zipArchive.GetEntry((bIsChanmiga ? "" : "p") + iCurHChapter.ToString() + ".png");
-                    zipArchiveEntry.ExtractToFile(Path.Combine(sPath, zipArchiveEntry.FullName));
+                    using (ZipArchive zipArchive = ZipFile.OpenRead(sCmpFilePath))
+                    {
+                        ZipArchiveEntry zipArchiveEntry 
+                            = zipArchive.GetEntry((bIsChanmiga ? "" : "p") + iCurHChapter.ToString() + ".png");
+                        zipArchiveEntry.ExtractToFile(Path.Combine(sPath, zipArchiveEntry.FullName));
+                    }
                 }
                 catch
                 {
@@ -538,7 +544,7 @@ namespace Bethlehem
             //--------------------------
         void FindExecute(string sWord1)
         {
-            string[] sColors = { "red", "blue", "maroon" };
+            string[] sColors = { "red", "blue", "magenta" };
             string sFontSizeLineH = sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
             // A negative text-indent with equal padding makes a hanging indent. With IndentVerse
             // "1.5" the first line starts at 0 and wrapped lines at 1.5em.
@@ -774,15 +780,13 @@ namespace Bethlehem
             {
                 bIsChanmiga = true;
                 this.Text = "찬미가";
-                GetHTitelsFormDB();
-                AddChanmigaToTreeView();
+                if (GetHTitelsFormDB()) AddChanmigaToTreeView();
             }
             else//새찬송가
             {
                 bIsChanmiga = false;
                 this.Text = "새찬송가";
-                GetHTitelsFormDB();
-                AddChansongToTreeView();
+                if (GetHTitelsFormDB()) AddChansongToTreeView();
             }
 
             //악보보기 창에 알림

@@ -774,7 +774,7 @@ namespace Bethlehem
         private void comboBible_SelectedIndexChanged(object sender, EventArgs e)
         {
             sColumnSaveA1 = cbbColumnA1.Text;
-            wbColumnA1.DocumentText = GetDataFromDB(sColumnSaveA1, 1);
+            wbColumnA1.DocumentText = GetDataFromDB(sColumnSaveA1, 0);
         }
 
         private void wbHebGrk_Navigating(object sender, WebBrowserNavigatingEventArgs e)
@@ -896,7 +896,7 @@ namespace Bethlehem
             if (!System.IO.File.Exists(sPathExe))
             {
                 sStyleSheetHebGrk = sStyleSheetHebGrk + "원어사전 파일(" + sPathExe + ")이 존재하지 않습니다.</body></html>";
-                if (bKorean) wbColumnD1.DocumentText = sStyleSheetHebGrk;
+                if (iColumnKind == 6) wbColumnD1.DocumentText = sStyleSheetHebGrk;
                 else wbColumnD2.DocumentText = sStyleSheetHebGrk;
                 return sStyleSheetHebGrk;
             }

@@ -608,7 +608,7 @@ namespace Bethlehem
             if (!File.Exists(sFullPath))
             {
                 sResult += "데이터 파일(" + sFullPath + ")이 존재하지 않습니다.</body></html>";
-                wbLeft.DocumentText = sResult;
+                wbRight.DocumentText = sResult;
                 return;
             }
 
@@ -968,7 +968,7 @@ namespace Bethlehem
         /// </summary>
         private string GetFoundWords()
         {
-            string[] asColors = { "red", "blue", "maroon" };
+            string[] asColors = { "red", "blue", "magenta" };
             string ss = "";
 
             for (int i = 0; i < iHowManyWords; i++)

@@ -60,6 +60,30 @@ namespace Bethlehem.Tests
         }
 
         [Fact]
+        public void J17_MissingHymnalFileGivesMessage()
+        {
+            string hdb = AppDomain.CurrentDomain.BaseDirectory + "찬미가.hdb";
+            File.Move(hdb, hdb + ".off");
+            try
+            {
+                FormMain main = ShowMain();
+                FormHymnal hymnal = null;
+                Assert.Equal(hdb + ")이 존재하지 않습니다.", Message(() => hymnal = Open<FormHymnal>(main, "btnHymnal_Click", "btnHymnal")));
+                TreeView tree = Get<TreeView>(hymnal, "tvHymnal");
+                Assert.Empty(tree.Nodes);
+
+                Kind(hymnal, "새찬송가");
+                Assert.Equal(16, tree.Nodes.Count);
+                Assert.Equal(hdb + ")이 존재하지 않습니다.", Message(() => Kind(hymnal, "찬미가")));
+                Assert.Empty(tree.Nodes);
+            }
+            finally
+            {
+                File.Move(hdb + ".off", hdb);
+            }
+        }
+
+        [Fact]
         public void J17_LyricSearchAndItsReShow()
         {
             FormHymnal hymnal = Open<FormHymnal>(ShowMain(), "btnHymnal_Click", "btnHymnal");

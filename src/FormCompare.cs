@@ -72,7 +72,7 @@ namespace Bethlehem
         private string sFontSizeHeb;
         private string sFontSizeGrk;
 
-        //파트: 생성자. 디자이너에서 실행
+        //생성자. 디자이너에서 실행
         public FormCompare()
         {
             InitializeComponent();
@@ -170,7 +170,7 @@ namespace Bethlehem
         }
         #endregion
 
-        #region 파트: 성경 가져오기
+        #region 성경 가져오기
         private void FillBibleData()
         {
             // The thresholds follow the item order of cbbKind: 0 is 1 X 1 through 6 is 2 X 4. Odd

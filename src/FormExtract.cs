@@ -26,7 +26,7 @@ namespace Bethlehem
         private string[] aBCVPTS = new string[2];
         private string[] aBTextPTS = new string[2];
 
-        //파트: 생성자. 디자이너에서 실행
+        //생성자. 디자이너에서 실행
         public FormExtract()
         {
             InitializeComponent();

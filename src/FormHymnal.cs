@@ -470,7 +470,7 @@ namespace Bethlehem
             }
 
             // Score image names carry a "p" prefix only for 새찬송가: chapter 12 is "p12.png" there
-            // and "12.png" in 찬미가. The entry name at 432 must build the same string, since the
+            // and "12.png" in 찬미가. The entry name below must build the same string, since the
             // file is extracted under the entry's FullName.
             string sFileSrc = sPath + (bIsChanmiga ? "" : "p") + iCurHChapter.ToString() + ".png";
 
@@ -631,7 +631,7 @@ namespace Bethlehem
             for (int i = 0; i < iHowManyWords; i++)
             {
                 // Words are joined with ", " and the last is followed by a space, which Trim
-                // removes at 566.
+                // removes below.
                 sWordCnt = sWordCnt + "<font color='" + sColors[i] + "'>" + asWords[i] + "</font>"
                     + ((i + 1 == iHowManyWords) ? " " : ", ");
             }

@@ -51,7 +51,7 @@ namespace Bethlehem
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.menuToSCode = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSCodeSearch = new System.Windows.Forms.ToolStripMenuItem();
-            this.munuToPriorSCode = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuToPriorSCode = new System.Windows.Forms.ToolStripMenuItem();
             this.menuToNextSCode = new System.Windows.Forms.ToolStripMenuItem();
             this.menuDicHistoryPrior = new System.Windows.Forms.ToolStripMenuItem();
             this.menuDicHistoryNext = new System.Windows.Forms.ToolStripMenuItem();
@@ -210,7 +210,7 @@ namespace Bethlehem
             this.toolStripSeparator2,
             this.menuToSCode,
             this.menuSCodeSearch,
-            this.munuToPriorSCode,
+            this.menuToPriorSCode,
             this.menuToNextSCode,
             this.menuDicHistoryPrior,
             this.menuDicHistoryNext,
@@ -439,13 +439,13 @@ namespace Bethlehem
             this.menuSCodeSearch.Text = "원어코드 검색";
             this.menuSCodeSearch.Click += new System.EventHandler(this.btnSCodeSearch_Click);
             // 
-            // munuToPriorSCode
+            // menuToPriorSCode
             // 
-            this.munuToPriorSCode.Name = "munuToPriorSCode";
-            this.munuToPriorSCode.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.J)));
-            this.munuToPriorSCode.Size = new System.Drawing.Size(305, 32);
-            this.munuToPriorSCode.Text = "이전 코드";
-            this.munuToPriorSCode.Click += new System.EventHandler(this.munuToPriorSCode_Click);
+            this.menuToPriorSCode.Name = "menuToPriorSCode";
+            this.menuToPriorSCode.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.J)));
+            this.menuToPriorSCode.Size = new System.Drawing.Size(305, 32);
+            this.menuToPriorSCode.Text = "이전 코드";
+            this.menuToPriorSCode.Click += new System.EventHandler(this.menuToPriorSCode_Click);
             // 
             // menuToNextSCode
             // 
@@ -715,7 +715,7 @@ namespace Bethlehem
             this.btnPriorSCode.Text = "◀";
             this.toolTipMain.SetToolTip(this.btnPriorSCode, "이전 코드 (Ctrl+J)");
             this.btnPriorSCode.UseVisualStyleBackColor = false;
-            this.btnPriorSCode.Click += new System.EventHandler(this.munuToPriorSCode_Click);
+            this.btnPriorSCode.Click += new System.EventHandler(this.menuToPriorSCode_Click);
             // 
             // btnSearch
             // 
@@ -1381,10 +1381,10 @@ namespace Bethlehem
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "베들레헴 4.5.5";
             this.Activated += new System.EventHandler(this.FormMain_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.Shown += new System.EventHandler(this.FormMain_Shown);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.Resize += new System.EventHandler(this.FormMain_Resize);
             this.pnlColumnA1.ResumeLayout(false);
             this.pnlColumnB1.ResumeLayout(false);
             this.cmsMenu.ResumeLayout(false);
@@ -1449,7 +1449,7 @@ namespace Bethlehem
         private System.Windows.Forms.Button btnNextSCode;
         private System.Windows.Forms.Button btnPriorSCode;
         private System.Windows.Forms.ToolStripMenuItem menuToNextSCode;
-        private System.Windows.Forms.ToolStripMenuItem munuToPriorSCode;
+        private System.Windows.Forms.ToolStripMenuItem menuToPriorSCode;
         public System.Windows.Forms.ComboBox cbbColumnA1;
         private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.ToolStripMenuItem menuSearch;

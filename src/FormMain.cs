@@ -148,7 +148,7 @@ namespace Bethlehem
 
             BCVButtonSetText();
 
-            Form1_Resize(sender, e);
+            FormMain_Resize(sender, e);
 
             ShowAllData();
         }
@@ -232,38 +232,38 @@ namespace Bethlehem
 
         private void ScrollToID( string sID)
         {
-            HtmlElement hElemet;
+            HtmlElement hElement;
             // Column A1
-            hElemet = wbColumnA1.Document.GetElementById("V" + sID);
-            if ( hElemet != null) hElemet.ScrollIntoView(true);
+            hElement = wbColumnA1.Document.GetElementById("V" + sID);
+            if ( hElement != null) hElement.ScrollIntoView(true);
             // Column A2
             if ( pnlColumnA2.Visible)
             {
-                hElemet = wbColumnA2.Document.GetElementById("V" + sID);
-                if ( hElemet != null) hElemet.ScrollIntoView(true);
+                hElement = wbColumnA2.Document.GetElementById("V" + sID);
+                if ( hElement != null) hElement.ScrollIntoView(true);
             }
             // Column B1
             if ( bColumnBShow)
             {
-                hElemet = wbColumnB1.Document.GetElementById("V" + sID);
-                if (hElemet != null) hElemet.ScrollIntoView(true);
+                hElement = wbColumnB1.Document.GetElementById("V" + sID);
+                if (hElement != null) hElement.ScrollIntoView(true);
                 // Column B2
                 if (pnlColumnB2.Visible)
                 {
-                    hElemet = wbColumnB2.Document.GetElementById("V" + sID);
-                    if (hElemet != null) hElemet.ScrollIntoView(true);
+                    hElement = wbColumnB2.Document.GetElementById("V" + sID);
+                    if (hElement != null) hElement.ScrollIntoView(true);
                 }
             }
             if ( bColumnCShow)
             {
                 // column C1
-                hElemet = wbColumnC1.Document.GetElementById("V" + sID);
-                if (hElemet != null) hElemet.ScrollIntoView(true);
+                hElement = wbColumnC1.Document.GetElementById("V" + sID);
+                if (hElement != null) hElement.ScrollIntoView(true);
                 // Column C2
                 if (pnlColumnC2.Visible)
                 {
-                    hElemet = wbColumnC2.Document.GetElementById("V" + sID);
-                    if ( hElemet != null) hElemet.ScrollIntoView(true);
+                    hElement = wbColumnC2.Document.GetElementById("V" + sID);
+                    if ( hElement != null) hElement.ScrollIntoView(true);
                 }
             }
             if ( bColumnDShow)
@@ -271,13 +271,13 @@ namespace Bethlehem
                 // Column D1
                 if ( sColumnKindD1 != "원어사전")
                 {
-                    hElemet = wbColumnD1.Document.GetElementById("V" + sID);
-                    if (hElemet != null) hElemet.ScrollIntoView(true);
+                    hElement = wbColumnD1.Document.GetElementById("V" + sID);
+                    if (hElement != null) hElement.ScrollIntoView(true);
                 }
                 if (pnlColumnD2.Visible && sColumnKindD2 != "원어사전")
                 {
-                    hElemet = wbColumnD2.Document.GetElementById("V" + sID);
-                    if ( hElemet != null) hElemet.ScrollIntoView(true);
+                    hElement = wbColumnD2.Document.GetElementById("V" + sID);
+                    if ( hElement != null) hElement.ScrollIntoView(true);
                 }
             }
         }
@@ -304,7 +304,7 @@ namespace Bethlehem
             return sID;
         }
 
-        private string GetFileExtention(string ColumnKind)
+        private string GetFileExtension(string ColumnKind)
         {
             string sExt = "";
             if (ColumnKind == "성경역본") sExt = "bdb";
@@ -383,25 +383,25 @@ namespace Bethlehem
                     sDataExtension = "bdb";
                     break;
                 case 1:
-                    sDataExtension = GetFileExtention(sColumnKindA2);
+                    sDataExtension = GetFileExtension(sColumnKindA2);
                     break;
                 case 2:
-                    sDataExtension = GetFileExtention(sColumnKindB1);
+                    sDataExtension = GetFileExtension(sColumnKindB1);
                     break;
                 case 3:
-                    sDataExtension = GetFileExtention(sColumnKindB2);
+                    sDataExtension = GetFileExtension(sColumnKindB2);
                     break;
                 case 4:
-                    sDataExtension = GetFileExtention(sColumnKindC1);
+                    sDataExtension = GetFileExtension(sColumnKindC1);
                     break;
                 case 5:
-                    sDataExtension = GetFileExtention(sColumnKindC2);
+                    sDataExtension = GetFileExtension(sColumnKindC2);
                     break;
                 case 6:
-                    sDataExtension = GetFileExtention(sColumnKindD1);
+                    sDataExtension = GetFileExtension(sColumnKindD1);
                     break;
                 case 7:
-                    sDataExtension = GetFileExtention(sColumnKindD2);
+                    sDataExtension = GetFileExtension(sColumnKindD2);
                     break;
             }
             if (sDataExtension == "dct") // no SQL, no need to use html string
@@ -683,7 +683,7 @@ namespace Bethlehem
         }
 
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (WindowState == FormWindowState.Maximized) Properties.Settings.Default.Maximized = true;
             else if (WindowState != FormWindowState.Minimized)
@@ -906,15 +906,15 @@ namespace Bethlehem
             sqlCmd.Parameters.AddWithValue("@scode", sSCode);
             SQLiteDataReader sqlReader = sqlCmd.ExecuteReader();
             string celltext = "";
-            string sPrononce = "";
+            string sPronounce = "";
             int iPointPosition = 0;
             while (sqlReader.Read())
             {
                 celltext = sqlReader["dtext"].ToString();
                 iPointPosition = celltext.IndexOf("^");
-                sPrononce = celltext.Substring(0, iPointPosition);
+                sPronounce = celltext.Substring(0, iPointPosition);
                 celltext = celltext.Substring(iPointPosition + 1);
-                sStyleSheetHebGrk = sStyleSheetHebGrk + "<a style=font-size:" + sFontSizeH + "pt;padding-left:0.3em;><font color='blue'>" + sSCode + "</font></a> <a class='Original'>" + sPrononce + "</a><br><br><div class='dent'>" + celltext + "</div>";
+                sStyleSheetHebGrk = sStyleSheetHebGrk + "<a style=font-size:" + sFontSizeH + "pt;padding-left:0.3em;><font color='blue'>" + sSCode + "</font></a> <a class='Original'>" + sPronounce + "</a><br><br><div class='dent'>" + celltext + "</div>";
                 break;
             }
             sStyleSheetHebGrk += "</body></html>";
@@ -1008,8 +1008,8 @@ namespace Bethlehem
         {
             if ( iVerse != 0)
             {
-                HtmlElement hElemet = wbColumnA1.Document.GetElementById("V" + (iVerse).ToString());
-                if (hElemet != null) hElemet.ScrollIntoView(true); // don't use "not" because iVerse is 0 based but the numbering of V id is from 1
+                HtmlElement hElement = wbColumnA1.Document.GetElementById("V" + (iVerse).ToString());
+                if (hElement != null) hElement.ScrollIntoView(true); // don't use "not" because iVerse is 0 based but the numbering of V id is from 1
             }
         }
 
@@ -1019,8 +1019,8 @@ namespace Bethlehem
             int iVerseMax = bibleinfo.getVerseNumber(iBook, iChapter);
             if ( iVerse + 1 < iVerseMax)
             {
-                HtmlElement hElemet = wbColumnA1.Document.GetElementById("V" + (iVerse + 2).ToString());
-                if (hElemet != null) hElemet.ScrollIntoView(true); // don't use "not" because iVerse is 0 based but the numbering of V id is from 1
+                HtmlElement hElement = wbColumnA1.Document.GetElementById("V" + (iVerse + 2).ToString());
+                if (hElement != null) hElement.ScrollIntoView(true); // don't use "not" because iVerse is 0 based but the numbering of V id is from 1
             }
         }
 
@@ -1030,7 +1030,7 @@ namespace Bethlehem
             ((ComboBox)sender).DroppedDown = true;
         }
 
-        private void munuToPriorSCode_Click(object sender, EventArgs e)
+        private void menuToPriorSCode_Click(object sender, EventArgs e)
         {
             bIsCodeHistoryGoing = false;
             AddCodeHistory();
@@ -1091,12 +1091,12 @@ namespace Bethlehem
             if (e.KeyChar == 13)
             {
                 e.Handled = true;
-                string str1 = tbSCode.Text.Trim();
-                if (str1.Length == 0) return;
-                str1 = str1.Substring(0, 1).ToUpper() + str1.Substring(1);
-                if (sSCode != str1)
+                string sInputCode = tbSCode.Text.Trim();
+                if (sInputCode.Length == 0) return;
+                sInputCode = sInputCode.Substring(0, 1).ToUpper() + sInputCode.Substring(1);
+                if (sSCode != sInputCode)
                 {
-                    sSCode = str1;
+                    sSCode = sInputCode;
                     ShowHebGrkDic();
                 }
             }
@@ -1294,7 +1294,7 @@ namespace Bethlehem
             cbbColumnB2.Text = sColumnSaveB2;
             cbbColumnC1.Text = sColumnSaveC1;
             cbbColumnC2.Text = sColumnSaveC2;
-            Form1_Resize(btnHistoryPrior, null);
+            FormMain_Resize(btnHistoryPrior, null);
             ShowAllData();
             BCVButtonSetText();
         }
@@ -1405,7 +1405,7 @@ namespace Bethlehem
                 FillComboBoxWithDataFiles();
                 ShowAllData();
                 BCVButtonSetText();
-                Form1_Resize(sender, e);
+                FormMain_Resize(sender, e);
             }
         }
 
@@ -1536,7 +1536,7 @@ namespace Bethlehem
                     wbColumnD2.DocumentText = GetDataFromDB(sColumnSaveD2, 7);
                 }
             }
-            Form1_Resize(sender, e);
+            FormMain_Resize(sender, e);
             bIsHistoryGoing = false;
             AddHistory();
         }
@@ -1563,11 +1563,11 @@ namespace Bethlehem
                 iSpaceWidth = iRightMargin;
                 bScrollBarExist = true;
             }
-            int wdtTopStart = this.pnlTop.Height + this.pnlColumnA.Height + 2;
-            int hgtAvailable = (this.Height) - wdtTopStart - (this.Height - this.ClientRectangle.Height);
+            int hgtTopStart = this.pnlTop.Height + this.pnlColumnA.Height + 2;
+            int hgtAvailable = (this.Height) - hgtTopStart - (this.Height - this.ClientRectangle.Height);
 
             // 1 column
-            this.pnlColumnA1.Top = wdtTopStart;
+            this.pnlColumnA1.Top = hgtTopStart;
             this.pnlColumnA1.Left = 2;
             if (bScrollBarExist)
             {
@@ -1588,7 +1588,7 @@ namespace Bethlehem
                 this.pnlColumnA1.Height = (hgtAvailable) / 2 - 2;
                 this.pnlColumnA2.Left = this.pnlColumnA1.Left;
                 this.pnlColumnA2.Width = this.pnlColumnA1.Width;
-                this.pnlColumnA2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                this.pnlColumnA2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                 this.pnlColumnA2.Height = (hgtAvailable) / 2 - 1;
                 this.pnlColumnA2.Visible = true;
             }
@@ -1596,7 +1596,7 @@ namespace Bethlehem
             if (bColumnBShow)
             {
                 this.pnlColumnB1.Visible = true;
-                this.pnlColumnB1.Top = wdtTopStart;
+                this.pnlColumnB1.Top = hgtTopStart;
                 this.pnlColumnB1.Left = this.pnlColumnA1.Left + this.pnlColumnA1.Width + 1;
                 this.pnlColumnB1.Width = this.pnlColumnA1.Width;
                 this.pnlColumnB.Visible = true;
@@ -1611,7 +1611,7 @@ namespace Bethlehem
                 else
                 {
                     this.pnlColumnB1.Height = (hgtAvailable) / 2 - 2;
-                    this.pnlColumnB2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                    this.pnlColumnB2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                     this.pnlColumnB2.Left = this.pnlColumnB1.Left;
                     this.pnlColumnB2.Width = this.pnlColumnB1.Width;
                     this.pnlColumnB2.Height = (hgtAvailable) / 2 - 1;
@@ -1629,7 +1629,7 @@ namespace Bethlehem
             {
                 this.pnlColumnC.Visible = true;
                 this.pnlColumnC1.Visible = true;
-                this.pnlColumnC1.Top = wdtTopStart;
+                this.pnlColumnC1.Top = hgtTopStart;
                 if (bColumnBShow) this.pnlColumnC1.Left = this.pnlColumnB1.Left + this.pnlColumnB1.Width + 1;
                 else this.pnlColumnC1.Left = this.pnlColumnA1.Left + this.pnlColumnA1.Width + 1;
                 this.pnlColumnC1.Width = this.pnlColumnA1.Width;
@@ -1644,7 +1644,7 @@ namespace Bethlehem
                 else
                 {
                     this.pnlColumnC1.Height = (hgtAvailable) / 2 - 2;
-                    this.pnlColumnC2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                    this.pnlColumnC2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                     this.pnlColumnC2.Left = this.pnlColumnC1.Left;
                     this.pnlColumnC2.Width = this.pnlColumnC1.Width;
                     this.pnlColumnC2.Height = (hgtAvailable) / 2 - 1;
@@ -1662,7 +1662,7 @@ namespace Bethlehem
             {
                 this.pnlColumnD.Visible = true;
                 this.pnlColumnD1.Visible = true;
-                this.pnlColumnD1.Top = wdtTopStart;
+                this.pnlColumnD1.Top = hgtTopStart;
                 if (bColumnCShow) this.pnlColumnD1.Left = this.pnlColumnC1.Left + this.pnlColumnC1.Width + 1;
                 else if (bColumnBShow) this.pnlColumnD1.Left = this.pnlColumnB1.Left + this.pnlColumnB1.Width + 1;
                 else this.pnlColumnD1.Left = this.pnlColumnA1.Left + this.pnlColumnA1.Width + 1;
@@ -1678,7 +1678,7 @@ namespace Bethlehem
                 else
                 {
                     this.pnlColumnD1.Height = (hgtAvailable) / 2 - 2;
-                    this.pnlColumnD2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                    this.pnlColumnD2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                     this.pnlColumnD2.Left = this.pnlColumnD1.Left;
                     this.pnlColumnD2.Width = this.pnlColumnD1.Width;
                     this.pnlColumnD2.Height = (hgtAvailable) / 2 - 1;
@@ -1744,44 +1744,44 @@ namespace Bethlehem
 
         private void ColumnBottomLineArrange()
         {
-            int iPrirmary = 0;
-            if (sColumnSaveA2 == "[없음]") iPrirmary = pnlColumnA1.Height;
-            else iPrirmary = pnlColumnA1.Height + pnlColumnA2.Height + 1; // A1+A2 height = pnlColumnA1's height when there is only A1 exist
+            int iPrimary = 0;
+            if (sColumnSaveA2 == "[없음]") iPrimary = pnlColumnA1.Height;
+            else iPrimary = pnlColumnA1.Height + pnlColumnA2.Height + 1; // A1+A2 height = pnlColumnA1's height when there is only A1 exist
             int iDifferent;
-            if (sColumnSaveB2 == "[없음]") pnlColumnB1.Height = iPrirmary;
+            if (sColumnSaveB2 == "[없음]") pnlColumnB1.Height = iPrimary;
             else
             {
-                iDifferent = iPrirmary - (pnlColumnB1.Height + pnlColumnB2.Height + 1);
+                iDifferent = iPrimary - (pnlColumnB1.Height + pnlColumnB2.Height + 1);
                 pnlColumnB2.Height = pnlColumnB2.Height + iDifferent;
             }
-            if (sColumnSaveC2 == "[없음]") pnlColumnC1.Height = iPrirmary;
+            if (sColumnSaveC2 == "[없음]") pnlColumnC1.Height = iPrimary;
             else
             {
-                iDifferent = iPrirmary - (pnlColumnC1.Height + pnlColumnC2.Height + 1);
+                iDifferent = iPrimary - (pnlColumnC1.Height + pnlColumnC2.Height + 1);
                 pnlColumnC2.Height = pnlColumnC2.Height + iDifferent;
             }
             if (sColumnSaveD2 == "[없음]")
             {
-                if (sColumnKindD1 == "원어사전") pnlColumnD1.Height = (iPrirmary - pnlHGDic.Height - 1);
-                else pnlColumnD1.Height = iPrirmary;
+                if (sColumnKindD1 == "원어사전") pnlColumnD1.Height = (iPrimary - pnlHGDic.Height - 1);
+                else pnlColumnD1.Height = iPrimary;
             }
             else
             {
                 if (sColumnKindD1 == "원어사전" || sColumnKindD2 == "원어사전")
                 {
-                    iDifferent = iPrirmary - (pnlColumnD1.Height + pnlColumnD2.Height + pnlHGDic.Height + 2);
+                    iDifferent = iPrimary - (pnlColumnD1.Height + pnlColumnD2.Height + pnlHGDic.Height + 2);
                     pnlColumnD2.Height = pnlColumnD2.Height + iDifferent;
                 }
                 else
                 {
-                    iDifferent = iPrirmary - (pnlColumnD1.Height + pnlColumnD2.Height + 1);
+                    iDifferent = iPrimary - (pnlColumnD1.Height + pnlColumnD2.Height + 1);
                     pnlColumnD2.Height = pnlColumnD2.Height + iDifferent;
                 }
             }
         }
 
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void FormMain_Resize(object sender, EventArgs e)
         {
             if (bFromColumnPlusMinus)
             {
@@ -1806,11 +1806,11 @@ namespace Bethlehem
             if (bColumnCShow) iColX = iColX + 1;
             if ( bColumnDShow) iColX = iColX + 1;
             int wdtColX = this.Width - 19; // + 2 - 20, minus is better for column width - (+2 is not in client Width area, -20 is because of Textbox vertical scroll bar
-            int wdtTopStart = this.pnlTop.Height + this.pnlColumnA.Height + 2;
-            int hgtAvailable = (this.Height) - wdtTopStart - (this.Height - this.ClientRectangle.Height);
+            int hgtTopStart = this.pnlTop.Height + this.pnlColumnA.Height + 2;
+            int hgtAvailable = (this.Height) - hgtTopStart - (this.Height - this.ClientRectangle.Height);
 
             // 1 column
-            this.pnlColumnA1.Top = wdtTopStart;
+            this.pnlColumnA1.Top = hgtTopStart;
             this.pnlColumnA1.Left = 2;
             this.pnlColumnA1.Width = (wdtColX / iColX) - 1;
             this.pnlColumnA.Left = this.pnlColumnA1.Left;
@@ -1827,7 +1827,7 @@ namespace Bethlehem
                 this.pnlColumnA1.Height = (hgtAvailable) / 2 - 2;
                 this.pnlColumnA2.Left = this.pnlColumnA1.Left;
                 this.pnlColumnA2.Width = this.pnlColumnA1.Width;
-                this.pnlColumnA2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                this.pnlColumnA2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                 this.pnlColumnA2.Height = (hgtAvailable) / 2 - 1;
                 this.pnlColumnA2.Visible = true;
             }
@@ -1835,7 +1835,7 @@ namespace Bethlehem
             if (bColumnBShow)
             {
                 this.pnlColumnB1.Visible = true;
-                this.pnlColumnB1.Top = wdtTopStart;
+                this.pnlColumnB1.Top = hgtTopStart;
                 this.pnlColumnB1.Left = this.pnlColumnA1.Left + this.pnlColumnA1.Width + 1;
                 this.pnlColumnB1.Width = this.pnlColumnA1.Width;
                 this.pnlColumnB.Visible = true;
@@ -1850,7 +1850,7 @@ namespace Bethlehem
                 else
                 {
                     this.pnlColumnB1.Height = (hgtAvailable) / 2 - 2;
-                    this.pnlColumnB2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                    this.pnlColumnB2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                     this.pnlColumnB2.Left = this.pnlColumnB1.Left;
                     this.pnlColumnB2.Width = this.pnlColumnB1.Width;
                     this.pnlColumnB2.Height = (hgtAvailable) / 2 - 1;
@@ -1868,7 +1868,7 @@ namespace Bethlehem
             {
                 this.pnlColumnC.Visible = true;
                 this.pnlColumnC1.Visible = true;
-                this.pnlColumnC1.Top = wdtTopStart;
+                this.pnlColumnC1.Top = hgtTopStart;
                 if (bColumnBShow) this.pnlColumnC1.Left = this.pnlColumnB1.Left + this.pnlColumnB1.Width + 1;
                 else this.pnlColumnC1.Left = this.pnlColumnA1.Left + this.pnlColumnA1.Width + 1;
                 this.pnlColumnC1.Width = this.pnlColumnA1.Width;
@@ -1883,7 +1883,7 @@ namespace Bethlehem
                 else
                 {
                     this.pnlColumnC1.Height = (hgtAvailable) / 2 - 2;
-                    this.pnlColumnC2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                    this.pnlColumnC2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                     this.pnlColumnC2.Left = this.pnlColumnC1.Left;
                     this.pnlColumnC2.Width = this.pnlColumnC1.Width;
                     this.pnlColumnC2.Height = (hgtAvailable) / 2 - 1;
@@ -1901,7 +1901,7 @@ namespace Bethlehem
             {
                 this.pnlColumnD.Visible = true;
                 this.pnlColumnD1.Visible = true;
-                this.pnlColumnD1.Top = wdtTopStart;
+                this.pnlColumnD1.Top = hgtTopStart;
                 if (bColumnCShow) this.pnlColumnD1.Left = this.pnlColumnC1.Left + this.pnlColumnC1.Width + 1;
                 else if (bColumnBShow) this.pnlColumnD1.Left = this.pnlColumnB1.Left + this.pnlColumnB1.Width + 1;
                 else this.pnlColumnD1.Left = this.pnlColumnA1.Left + this.pnlColumnA1.Width + 1;
@@ -1917,7 +1917,7 @@ namespace Bethlehem
                 else
                 {
                     this.pnlColumnD1.Height = (hgtAvailable) / 2 - 2;
-                    this.pnlColumnD2.Top = ((hgtAvailable) / 2) + wdtTopStart - 1;
+                    this.pnlColumnD2.Top = ((hgtAvailable) / 2) + hgtTopStart - 1;
                     this.pnlColumnD2.Left = this.pnlColumnD1.Left;
                     this.pnlColumnD2.Width = this.pnlColumnD1.Width;
                     this.pnlColumnD2.Height = (hgtAvailable) / 2 - 1;
@@ -2054,8 +2054,8 @@ namespace Bethlehem
 
         private void wbColumnA1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = wbColumnA1.Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = wbColumnA1.Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             wbColumnA1.Document.Window.AttachEventHandler("onscroll", OnScrollEventHandlerBible);
             if (wbColumnA1.Document != null)
                 wbColumnA1.Document.Click += new HtmlElementEventHandler(htmlDoc_ClickA1);
@@ -2068,8 +2068,8 @@ namespace Bethlehem
 
         private void wbColumnA2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             if (((WebBrowser)sender).Document != null)
                 ((WebBrowser)sender).Document.Click += new HtmlElementEventHandler(htmlDoc_ClickA2);
         }
@@ -2081,8 +2081,8 @@ namespace Bethlehem
 
         private void wbColumnB1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             if (((WebBrowser)sender).Document != null)
                 ((WebBrowser)sender).Document.Click += new HtmlElementEventHandler(htmlDoc_ClickB1);
         }
@@ -2094,8 +2094,8 @@ namespace Bethlehem
 
         private void wbColumnB2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             if (((WebBrowser)sender).Document != null)
                 ((WebBrowser)sender).Document.Click += new HtmlElementEventHandler(htmlDoc_ClickB2);
         }
@@ -2107,8 +2107,8 @@ namespace Bethlehem
 
         private void wbColumnC1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             if (((WebBrowser)sender).Document != null)
                 ((WebBrowser)sender).Document.Click += new HtmlElementEventHandler(htmlDoc_ClickC1);
         }
@@ -2119,8 +2119,8 @@ namespace Bethlehem
 
         private void wbColumnC2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             if (((WebBrowser)sender).Document != null)
                 ((WebBrowser)sender).Document.Click += new HtmlElementEventHandler(htmlDoc_ClickC2);
         }
@@ -2132,8 +2132,8 @@ namespace Bethlehem
 
         private void wbColumnD1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             if (((WebBrowser)sender).Document != null)
                 ((WebBrowser)sender).Document.Click += new HtmlElementEventHandler(htmlDoc_ClickD1);
         }
@@ -2144,8 +2144,8 @@ namespace Bethlehem
         }
         private void wbColumnD2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlElement hElemet = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
-            if (hElemet != null && iVerse > 0) hElemet.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
+            HtmlElement hElement = ((WebBrowser)sender).Document.GetElementById("V" + (iVerse + 1).ToString());
+            if (hElement != null && iVerse > 0) hElement.ScrollIntoView(true); // 첫 화면으로 읽을때는 0이므로 건너뛴다.
             if (((WebBrowser)sender).Document != null)
                 ((WebBrowser)sender).Document.Click += new HtmlElementEventHandler(htmlDoc_ClickD2);
         }

@@ -211,8 +211,8 @@ namespace Bethlehem.Tests
             Assert.Contains("아가페", Page(main, "wbColumnD2"));
             Click(main, "menuToNextSCode_Click", "menuToNextSCode");
             Assert.Contains("G26 다음 코드", Page(main, "wbColumnD2"));
-            Click(main, "munuToPriorSCode_Click", "munuToPriorSCode");
-            Click(main, "munuToPriorSCode_Click", "munuToPriorSCode");
+            Click(main, "menuToPriorSCode_Click", "menuToPriorSCode");
+            Click(main, "menuToPriorSCode_Click", "menuToPriorSCode");
             Assert.Contains("사랑하다", Page(main, "wbColumnD2"));
             Click(main, "btnDicHistoryPrior_Click", "btnDicHistoryPrior");
             Assert.Equal("G26", Get<TextBox>(main, "tbSCode").Text);

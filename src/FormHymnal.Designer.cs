@@ -318,7 +318,7 @@ namespace Bethlehem
             this.tvHymnal.Name = "tvHymnal";
             this.tvHymnal.Size = new System.Drawing.Size(491, 991);
             this.tvHymnal.TabIndex = 9;
-            this.tvHymnal.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.tvHymnal.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvHymnal_AfterSelect);
             // 
             // cmsHymnal
             // 

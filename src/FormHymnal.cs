@@ -18,7 +18,7 @@ namespace Bethlehem
         string sLineHeight;
         string sIndentVerse;
         string[] sBackColors;
-        bool bLiricView;
+        bool bLyricView;
         /// <summary>
         /// Number of non-blank search words, 0~3. asWords, sColors and the SQL parameters are only
         /// read up to this count.
@@ -72,7 +72,7 @@ namespace Bethlehem
             sBackColors[0] = Properties.Settings.Default.BackColor1;
             sBackColors[1] = Properties.Settings.Default.BackColor2;
             cbViewContents.Checked = Properties.Settings.Default.HymConView;
-            bLiricView = Properties.Settings.Default.HymLyricView;
+            bLyricView = Properties.Settings.Default.HymLyricView;
             bIsChanmiga = Properties.Settings.Default.IsChanmiga;
             //찬미가, 새찬송가 선택
             if (bIsChanmiga)
@@ -87,7 +87,7 @@ namespace Bethlehem
             }
                       
             //--
-            if (bLiricView) lblLyricOrScore.Text = "[가사]";
+            if (bLyricView) lblLyricOrScore.Text = "[가사]";
             else lblLyricOrScore.Text = "[악보]";
 
             tvHymnal.BackColor = ColorTranslator.FromHtml(sBackColors[0]);
@@ -95,7 +95,7 @@ namespace Bethlehem
                 + "'" + sBackColors[1] + "';" + "} </style> </head><body> </body></html>";
             wbHymnal.DocumentText = sHtmlFrame;     
             // Titles must be loaded before the tree is built, because the tree reads alHTitles.
-            if (GetHTitelsFormDB())//새찬송가 또는 찬미가 제목 가져오기                 
+            if (GetHTitlesFromDB())//새찬송가 또는 찬미가 제목 가져오기                 
             {
                 if(bIsChanmiga) AddChanmigaToTreeView();
                 else AddChansongToTreeView();
@@ -118,10 +118,10 @@ namespace Bethlehem
             iKyoLast = 859;   
             tvHymnal.Nodes.Clear();
 
-            string[] perents = { "예배", "삼위", "성부", "성자", "성령", "성경", "계명", "교회",
+            string[] parents = { "예배", "삼위", "성부", "성자", "성령", "성경", "계명", "교회",
                 "예식", "초기 재림운동", "부르심", "그리스도인의 생활", "재림청년", 
                 "기타", "특창", "애국", "애국가", "교독문" };
-            string[][] childs = { new[] {"영광송", "경배와 찬양", "명상, 예배준비", "폐회", "안식일", "헌금", "아침",
+            string[][] children = { new[] {"영광송", "경배와 찬양", "명상, 예배준비", "폐회", "안식일", "헌금", "아침",
                 "저녁"}, new string[] {"No"}, new string[]{"No"}, new[] {"초림", "생애와 봉사", "고난과 죽으심", "부활", "중보와 심판",
                 "사랑과 자비", "영광과 찬송", "재림"}, new string[] {"No"}, new string[] {"No"}, new string[] {"No"}, new[] {"교회", "선교"},
                 new[] {"침례", "성찬", "혼례", "봉헌", "장례"}, new string[] {"No"},new string[] {"No"},
@@ -129,24 +129,23 @@ namespace Bethlehem
                 "시련과 승리", "경성", "천국", "그리스도인 사랑","그리스도인 가정", "기쁨과 화평", "성도의 삶", "봉사와 구제", "절제", "신유",
                 "축복과 감사" }, new[] {"어린이", "개척대", "청년"}, new[] { "송년과 신년", "생일", "이별" }, new string[] { "No" }, new string[] { "No" },
                 new string[] { "No" }, new string[] { "No" }}; 
-            // Each number is the last chapter, inclusive, of the matching child in childs. A group
+            // Each number is the last chapter, inclusive, of the matching child in children. A group
             // starts one after the previous group's last, e.g. "삼위" covers 106 only (105+1..106).
-            // The shapes of childs and lastNumbers must match.
+            // The shapes of children and lastNumbers must match.
             int[][] lastNumbers = new [] {new[] { 14, 51, 61, 64, 83, 87, 96, 105 }, new[] { 106 }, new[] { 121 },
                 new[] { 125, 128, 147, 154, 159, 182, 195, 215 }, new[] { 229 }, new[] { 240 }, new[] { 242 }, new[] { 248, 280 },
                new[] { 282, 284, 286, 287, 289 },new[] { 295 }, new[] { 316 },
                new[] { 332, 355, 387, 408, 431, 495, 534, 543, 546, 565, 578, 608, 609,
                 614, 646, 653, 655, 656, 660, 664 }, new[] { 693, 696, 699 }, new[] { 701, 703, 704 },
                new[] { 755 }, new[] { 758 }, new[] { 759 }, new[] { 859} };
-            int perentsLength = perents.Length;
-            int childsLength = childs.Length;
+            int parentsLength = parents.Length;
             int iStartChapter = 1;
-            for (int i = 0; i < perentsLength; i++)
+            for (int i = 0; i < parentsLength; i++)
             {
-                TreeNode treeNodePerent = new TreeNode(perents[i]);
-                int childsSumLength = childs[i].Length;
+                TreeNode treeNodeParent = new TreeNode(parents[i]);
+                int iChildCount = children[i].Length;
                 //하부목록이 하나라면, 하부목록 없이 장만 표시
-                if (childsSumLength == 1)
+                if (iChildCount == 1)
                 {
                     // A group whose only child is "No" gets its chapters directly under the
                     // parent, with no child level.
@@ -156,25 +155,25 @@ namespace Bethlehem
                         // alHTitles[chapter-1]. The title list must therefore hold one row per
                         // chapter from 1 upward. Only chapter nodes get a key, which is what
                         // AfterSelect tests.
-                        treeNodePerent.Nodes.Add(iStartChapter.ToString(), alHTitles[iStartChapter-1].ToString());
+                        treeNodeParent.Nodes.Add(iStartChapter.ToString(), alHTitles[iStartChapter-1].ToString());
                         iStartChapter++;
                     }
-                    tvHymnal.Nodes.Add(treeNodePerent);
+                    tvHymnal.Nodes.Add(treeNodeParent);
                 }
                 else//하부목록이 여러개라면
                 {
-                    for (int j = 0; j < childsSumLength; j++)
+                    for (int j = 0; j < iChildCount; j++)
                     {
-                        TreeNode treeNodeChild = new TreeNode(childs[i][j]);
+                        TreeNode treeNodeChild = new TreeNode(children[i][j]);
                         for (int k = iStartChapter; k <= lastNumbers[i][j]; k++)
                         {
                             treeNodeChild.Nodes.Add(iStartChapter.ToString(), alHTitles[iStartChapter-1].ToString());
                             iStartChapter++;
                         }
-                        treeNodePerent.Nodes.Add(treeNodeChild);
+                        treeNodeParent.Nodes.Add(treeNodeChild);
                     }
-                    tvHymnal.Nodes.Add(treeNodePerent);
-                }//if(childsSumLength == 1) end         
+                    tvHymnal.Nodes.Add(treeNodeParent);
+                }//if(iChildCount == 1) end         
             }//for end
         }//AddChanmigaToTreeView() end
         //--------------------------   
@@ -187,9 +186,9 @@ namespace Bethlehem
             iKyoLast = 837;
             tvHymnal.Nodes.Clear();
 
-            string[] perents = { "예배", "성부", "성자", "성령", "성경", "교회", "성례", "천국", "구원",
+            string[] parents = { "예배", "성부", "성자", "성령", "성경", "교회", "성례", "천국", "구원",
                 "그리스도인의 삶", "전도와 선교", "행사와 절기", "예식", "경배와 찬양", "영창과 기도송", "교독문" };
-            string[][] childs = { new[] {"송영", "경배", "찬양", "주일", "봉헌", "예배 마침", "아침과 저녁"},
+            string[][] children = { new[] {"송영", "경배", "찬양", "주일", "봉헌", "예배 마침", "아침과 저녁"},
                 new string[] {"창조주", "섭리"}, new[] {"예수 그리스도", "구주 강림", "성탄", "주현", "생애", "종려주일", "고난",
                 "부활", "재림" }, new[] {"성령 강림", "은사"}, new string[]{"No"}, new[] {"하나님 나라", "헌신과 봉사",
                 "성도의 교제"}, new[] {"세례(침례)","성찬" }, new string[]{ "No" } , new[] {"회개와 용서", "거듭남", "거룩한 생활"}, 
@@ -206,16 +205,15 @@ namespace Bethlehem
                 new[] {501, 512, 518, 539, 549}, new[] {554, 559, 570, 575, 579, 584, 586, 594},
                 new[] {597, 600, 605, 610, 613}, new[] {624},
                 new[] {629, 632, 634, 636, 637, 639, 645}, new[] {837}};
-            int perentsLength = perents.Length;
-            int childsLength = childs.Length;
+            int parentsLength = parents.Length;
             int iStartChapter = 1;//항목의 시작 장
-            for (int i = 0; i < perentsLength; i++)
+            for (int i = 0; i < parentsLength; i++)
             {
 
-                TreeNode treeNodePerent = new TreeNode(perents[i]);
-                int childsSumLength = childs[i].Length;
+                TreeNode treeNodeParent = new TreeNode(parents[i]);
+                int iChildCount = children[i].Length;
                 //하부목록이 하나라면, 하부목록 없이 장만 표시
-                if (childsSumLength == 1)
+                if (iChildCount == 1)
                 {
                     for (int j = iStartChapter; j <= lastNumbers[i][0]; j++)
                     {
@@ -224,26 +222,26 @@ namespace Bethlehem
                         // 701 after skipping 646~700.
                         if (j <= iHChapterLast || j >= iKyoBegin)
                         {
-                            treeNodePerent.Nodes.Add(iStartChapter.ToString(), alHTitles[iStartChapter - 1].ToString());
+                            treeNodeParent.Nodes.Add(iStartChapter.ToString(), alHTitles[iStartChapter - 1].ToString());
                         }
                         iStartChapter++;
                     }
-                    tvHymnal.Nodes.Add(treeNodePerent);
+                    tvHymnal.Nodes.Add(treeNodeParent);
                 }
                 else//하부목록이 여러개라면
                 {
-                    for (int j = 0; j < childsSumLength; j++)
+                    for (int j = 0; j < iChildCount; j++)
                     {
-                        TreeNode treeNodeChild = new TreeNode(childs[i][j]);
+                        TreeNode treeNodeChild = new TreeNode(children[i][j]);
                         for (int k = iStartChapter; k <= lastNumbers[i][j]; k++)
                         {
                             treeNodeChild.Nodes.Add(iStartChapter.ToString(), alHTitles[iStartChapter - 1].ToString());
                             iStartChapter++;
                         }
-                        treeNodePerent.Nodes.Add(treeNodeChild);
+                        treeNodeParent.Nodes.Add(treeNodeChild);
                     }
-                    tvHymnal.Nodes.Add(treeNodePerent);
-                }//if(childsSumLength == 1) end    
+                    tvHymnal.Nodes.Add(treeNodeParent);
+                }//if(iChildCount == 1) end    
             }//for end
         }//AddChansongToTreeView() end
         //==========================
@@ -258,7 +256,7 @@ namespace Bethlehem
                 Properties.Settings.Default.HymnalHeight = this.Height;
             }
             Properties.Settings.Default.HymConView = cbViewContents.Checked;
-            Properties.Settings.Default.HymLyricView = bLiricView;
+            Properties.Settings.Default.HymLyricView = bLyricView;
             Properties.Settings.Default.IsChanmiga = bIsChanmiga;
             
             Properties.Settings.Default.Save();
@@ -272,7 +270,7 @@ namespace Bethlehem
             }
         }//FormHymnal_FormClosing()----------------
         //==========================
-        bool GetHTitelsFormDB()
+        bool GetHTitlesFromDB()
         {
             string sPath = AppDomain.CurrentDomain.BaseDirectory;
             if (bIsChanmiga) sPath += "찬미가.hdb";
@@ -299,9 +297,9 @@ namespace Bethlehem
             sqLiteDataReader.Close();
             m_dbConnection.Close();
             return true;
-        }//GetHTitelsFormDB() END
+        }//GetHTitlesFromDB() END
         //--------------------------   
-        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        private void tvHymnal_AfterSelect(object sender, TreeViewEventArgs e)
         {
             string sKey =e.Node.Name;
             if(string.IsNullOrEmpty(sKey) == false)
@@ -310,10 +308,10 @@ namespace Bethlehem
                 // nodes fall through the check above.
                 iCurHChapter = int.Parse(sKey);
                 //가사/악보 보기
-                if (bLiricView) HymnalDataView();
+                if (bLyricView) HymnalDataView();
                 else ViewHImage();
             }
-        }//treeView1_AfterSelect() END
+        }//tvHymnal_AfterSelect() END
         //==========================
         private void HymnalDataView()//새찬송가 또는 찬미가 가사
         {
@@ -362,7 +360,7 @@ namespace Bethlehem
             //악보가 있는 장이면 가사 보기 상태로 표시한다.
             if (iCurHChapter <= iHChapterLast)
             {
-                bLiricView = true;
+                bLyricView = true;
                 lblLyricOrScore.Text = "[가사]";
             }
         }//HymnalDataView() 가사 END
@@ -388,15 +386,15 @@ namespace Bethlehem
         //--------------------------      
         private void btnLIChange_Click(object sender, EventArgs e)//가사 악보 변경
         {
-            if (bLiricView)
+            if (bLyricView)
             {
-                bLiricView = false;
+                bLyricView = false;
                 lblLyricOrScore.Text = "[악보]";
                 ViewHImage();
             }          
             else
             {
-                bLiricView = true;
+                bLyricView = true;
                 lblLyricOrScore.Text = "[가사]";
                 HymnalDataView();
             }              
@@ -443,14 +441,14 @@ namespace Bethlehem
             }    
             
             //가사/악보 보기
-            if (bLiricView) HymnalDataView();
+            if (bLyricView) HymnalDataView();
             else ViewHImage();
 
         }//btnLyricView_Click() 장입력 완료 찬송가 뷰
         //==========================
         void ViewHImage()
         {
-            // This fallback does not clear bLiricView's false state, so the label stays "[악보]".
+            // This fallback does not clear bLyricView's false state, so the label stays "[악보]".
             if(iCurHChapter > iHChapterLast)//악보에 없는 장은 가사보기로
             {
                 HymnalDataView();
@@ -503,7 +501,7 @@ namespace Bethlehem
             // The same path can be added on every visit. File.Delete does not throw for a file
             // already gone, so duplicates only cause extra calls at close.
             alFilesToDelete.Add(sFileSrc); //종료 시 악보 파일 삭제를 위해
-            bLiricView = false; //혹시나 가사 보기로 가는 일이 없도록.
+            bLyricView = false; //혹시나 가사 보기로 가는 일이 없도록.
             lblLyricOrScore.Text = "[악보]";
         }//ViewHImage() END
         //--------------------------    
@@ -649,9 +647,9 @@ namespace Bethlehem
 
         }//FindExecute() END
         //--------------------------   
-        int GetHowManyNumber(string sVerseTt, string sWord1)
+        int GetHowManyNumber(string sVerseText, string sWord1)
         {
-            string sRest = sVerseTt;
+            string sRest = sVerseText;
             int iCount = 0;
             int iPos = sRest.IndexOf(sWord1);
             while (iPos != -1)
@@ -700,7 +698,7 @@ namespace Bethlehem
                 // DocumentCompleted scrolls only while iCurHChapter still equals this target.
                 iGotoChapter = iCurHChapter;
                 //가사 악보 표시 변경
-                if (bLiricView) HymnalDataView();
+                if (bLyricView) HymnalDataView();
                 else ViewHImage();
                 
                 // The page was already replaced through DocumentText, so the browser must not
@@ -734,8 +732,8 @@ namespace Bethlehem
             // A missing anchor is ignored.
             if(iGotoChapter > 0 && iGotoChapter == iCurHChapter)
             {
-                HtmlElement he = wbHymnal.Document.GetElementById("V" + iGotoChapter.ToString());
-                if (he != null) he.ScrollIntoView(true);            
+                HtmlElement hElement = wbHymnal.Document.GetElementById("V" + iGotoChapter.ToString());
+                if (hElement != null) hElement.ScrollIntoView(true);            
             }
         }
 
@@ -757,7 +755,7 @@ namespace Bethlehem
                 if (bIsChanmiga == false && iCurHChapter > iHChapterLast && iCurHChapter < iKyoBegin) iCurHChapter = iKyoBegin;
             }
             
-            if (bLiricView) HymnalDataView();
+            if (bLyricView) HymnalDataView();
             else ViewHImage();
         }//btnPriorHChapter_Click() END
         //--------------------------   
@@ -780,13 +778,13 @@ namespace Bethlehem
             {
                 bIsChanmiga = true;
                 this.Text = "찬미가";
-                if (GetHTitelsFormDB()) AddChanmigaToTreeView();
+                if (GetHTitlesFromDB()) AddChanmigaToTreeView();
             }
             else//새찬송가
             {
                 bIsChanmiga = false;
                 this.Text = "새찬송가";
-                if (GetHTitelsFormDB()) AddChansongToTreeView();
+                if (GetHTitlesFromDB()) AddChansongToTreeView();
             }
 
             //악보보기 창에 알림

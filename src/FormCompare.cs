@@ -212,56 +212,56 @@ namespace Bethlehem
             }
 
             
-            string sBHSFontSize = sFontSize;
+            string sBodyFontSize = sFontSize;
 
             bool bIsHebGrk = false;
             string sTextAlign = "";
-            string sFontName2;
-            string s = sFileName.ToUpper();
+            string sBodyFontName;
+            string sFileNameUpperCased = sFileName.ToUpper();
             // Files whose upper-cased name contains BHS, LXX or HG get the Hebrew/Greek styling.
             // Books below index 39 use the Hebrew font, right-aligned, unless the name contains
             // LXX. Later books always use the Greek font. The verse numbers keep sFontSize through
             // the hgverse class.
-            if (s.Contains("BHS") || s.Contains("LXX") || s.Contains("HG"))
+            if (sFileNameUpperCased.Contains("BHS") || sFileNameUpperCased.Contains("LXX") || sFileNameUpperCased.Contains("HG"))
             {
                 if (iBook < 39)
                 {
-                    if (s.Contains("LXX"))
+                    if (sFileNameUpperCased.Contains("LXX"))
                     {
-                        sBHSFontSize = sFontSizeGrk;
-                        sFontName2 = "Galatia SIL";
+                        sBodyFontSize = sFontSizeGrk;
+                        sBodyFontName = "Galatia SIL";
                     }
                     else
                     {
-                        sBHSFontSize = sFontSizeHeb;
+                        sBodyFontSize = sFontSizeHeb;
                         sTextAlign = "text-align:'right';";
-                        sFontName2 = "Ezra SIL";
+                        sBodyFontName = "Ezra SIL";
                     }
                 }
                 else
                 {
-                    sBHSFontSize = sFontSizeGrk;
-                    sFontName2 = "Galatia SIL";
+                    sBodyFontSize = sFontSizeGrk;
+                    sBodyFontName = "Galatia SIL";
                 }                
                 bIsHebGrk = true;
             }
             else
             {
-                sFontName2 = sFontName;
+                sBodyFontName = sFontName;
             }
             
             // The negative text-indent paired with equal left padding makes a hanging indent, so
             // wrapped lines align after the verse number. sBackColors is indexed by slot, so each
             // slot keeps its own background. The settings values are pasted into the CSS as they
             // are.
-            string strW = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgverse {font-size:" + sFontSize + "pt;} body {background-color:'" + sBackColors[iKind] + "'; " + sTextAlign + " font-family:'" + sFontName2 + "'; font-size:" + sBHSFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
+            string sHtml = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgverse {font-size:" + sFontSize + "pt;} body {background-color:'" + sBackColors[iKind] + "'; " + sTextAlign + " font-family:'" + sBodyFontName + "'; font-size:" + sBodyFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
             // The version name maps to "<name>.bdb" in the application folder. A missing file
             // produces a message page instead of an exception.
             string sPathAndFileName = AppDomain.CurrentDomain.BaseDirectory + sFileName + ".bdb";
             if (!File.Exists(sPathAndFileName))
             {
-                strW += "데이터 파일(" + sPathAndFileName + ")이 존재하지 않습니다.</body></html>";
-                return strW;
+                sHtml += "데이터 파일(" + sPathAndFileName + ")이 존재하지 않습니다.</body></html>";
+                return sHtml;
             }
 
             SQLiteConnection conn = null;
@@ -276,10 +276,9 @@ namespace Bethlehem
             int iVerseNum = bibleinfo.getVerseNumber(iBook, iChapter);
             int iDbVerse = 0;
             int iBlankVerses;
-            // This local iVerse shadows the field and holds the last verse number written,
-            // 1-based. Because it starts at 0, a first row for verse 3 is preceded by placeholders
-            // for verses 1 and 2.
-            int iVerse = 0;
+            // iPriVerse holds the last verse number written, 1-based. Because it starts at 0, a
+            // first row for verse 3 is preceded by placeholders for verses 1 and 2.
+            int iPriVerse = 0;
 
             while (reader.Read())
             {
@@ -290,7 +289,7 @@ namespace Bethlehem
                 // current row of 7 give 3, so placeholders are written for verses 5 and 6. A
                 // duplicate or out-of-order verse gives 1 or less, which adds no placeholders, and
                 // the row is still written.
-                iBlankVerses = iDbVerse - iVerse;
+                iBlankVerses = iDbVerse - iPriVerse;
                 if (iBlankVerses > 1)
                 {
                     for (int i = 1; i < iBlankVerses; i++)
@@ -299,12 +298,12 @@ namespace Bethlehem
                         // after it. ScrollToID looks up the V ids, and GetID strips the first
                         // character of any id, so both anchors must keep a one-letter prefix
                         // followed by the 1-based verse number.
-                        strW += "<div class='dent'><a id='V" + (iVerse + i).ToString() + "'></a><font color='blue'>" + (bIsHebGrk ? "<a class='hgverse'>" : "") + sBCVPTSes[0] + (bIsBookShow ? bibleinfo.getShortBookName(iBook) + (bIsBCSpace ? " " : "") : "") + (bIsChapterShow ? (iChapter + 1).ToString() + ":" : "") + (iVerse + i).ToString() + sBCVPTSes[1] + (bIsHebGrk ? "</a>" : "") + "</font> <font color='gray'>없음.</font><a id='X" + (iVerse + i).ToString() + "'></a></div>";
+                        sHtml += "<div class='dent'><a id='V" + (iPriVerse + i).ToString() + "'></a><font color='blue'>" + (bIsHebGrk ? "<a class='hgverse'>" : "") + sBCVPTSes[0] + (bIsBookShow ? bibleinfo.getShortBookName(iBook) + (bIsBCSpace ? " " : "") : "") + (bIsChapterShow ? (iChapter + 1).ToString() + ":" : "") + (iPriVerse + i).ToString() + sBCVPTSes[1] + (bIsHebGrk ? "</a>" : "") + "</font> <font color='gray'>없음.</font><a id='X" + (iPriVerse + i).ToString() + "'></a></div>";
                     }
                 }
-                iVerse = iDbVerse;
+                iPriVerse = iDbVerse;
 
-                strW += "<div class='dent'><a id='V" + iDbVerse.ToString() + "'></a><font color='blue'>" + (bIsHebGrk ? "<a class='hgverse'>" : "") + sBCVPTSes[0] + (bIsBookShow ? bibleinfo.getShortBookName(iBook) + (bIsBCSpace ? " " : "") : "") + (bIsChapterShow ? (iChapter + 1).ToString() + ":" : "") + iDbVerse.ToString() + sBCVPTSes[1] + (bIsHebGrk ? "</a>" : "") + "</font> " + strBtext + "<a id='X" + iDbVerse.ToString() + "'></a></div>";
+                sHtml += "<div class='dent'><a id='V" + iDbVerse.ToString() + "'></a><font color='blue'>" + (bIsHebGrk ? "<a class='hgverse'>" : "") + sBCVPTSes[0] + (bIsBookShow ? bibleinfo.getShortBookName(iBook) + (bIsBCSpace ? " " : "") : "") + (bIsChapterShow ? (iChapter + 1).ToString() + ":" : "") + iDbVerse.ToString() + sBCVPTSes[1] + (bIsHebGrk ? "</a>" : "") + "</font> " + strBtext + "<a id='X" + iDbVerse.ToString() + "'></a></div>";
             }
             // After the loop iDbVerse is the last verse read, or 0 if the chapter has no rows, so
             // an empty chapter becomes all placeholders. For example, an expected 176 with a last
@@ -315,7 +314,7 @@ namespace Bethlehem
             {
                 for (int i = 0; i < iBlankVerses; i++)
                 {
-                    strW += "<div class='dent'><a id='V" + (iDbVerse + i + 1).ToString() + "'></a><font color='blue'>" + (bIsHebGrk ? "<a class='hgverse'>" : "") + sBCVPTSes[0] + (bIsBookShow ? bibleinfo.getShortBookName(iBook) + (bIsBCSpace ? " " : "") : "") + (bIsChapterShow ? (iChapter + 1).ToString() + ":" : "") + (iDbVerse + i + 1).ToString() + sBCVPTSes[1] + (bIsHebGrk ? "</a>" : "") + "</font> <font color='gray'>없음.</font><a id='X" + (iDbVerse + i + 1).ToString() + "'></a></div>";
+                    sHtml += "<div class='dent'><a id='V" + (iDbVerse + i + 1).ToString() + "'></a><font color='blue'>" + (bIsHebGrk ? "<a class='hgverse'>" : "") + sBCVPTSes[0] + (bIsBookShow ? bibleinfo.getShortBookName(iBook) + (bIsBCSpace ? " " : "") : "") + (bIsChapterShow ? (iChapter + 1).ToString() + ":" : "") + (iDbVerse + i + 1).ToString() + sBCVPTSes[1] + (bIsHebGrk ? "</a>" : "") + "</font> <font color='gray'>없음.</font><a id='X" + (iDbVerse + i + 1).ToString() + "'></a></div>";
                 }
             }
             string strLast = "";
@@ -323,10 +322,10 @@ namespace Bethlehem
             // scrolled to the top of a panel.
             for (int i = 0; i < 35; i++)
                 strLast = strLast + "<br>";
-            strW += strLast + "</body></html>";
+            sHtml += strLast + "</body></html>";
 
             reader.Close(); conn.Close();
-            return strW;
+            return sHtml;
         }
         #endregion
 
@@ -961,17 +960,17 @@ namespace Bethlehem
         private void HistoryInterpret()
         {
             string[] arrBCV = new string[2] { "", "" };
-            string strT = alHistory[iCurHistory].ToString();
+            string sHistory = alHistory[iCurHistory].ToString();
             int iIndex = 0;
             for (int i = 0; i < 2; i++)
             {
-                iIndex = strT.IndexOf("/");
-                arrBCV[i] = strT.Substring(0, iIndex);
-                strT = strT.Substring(iIndex + 1);
+                iIndex = sHistory.IndexOf("/");
+                arrBCV[i] = sHistory.Substring(0, iIndex);
+                sHistory = sHistory.Substring(iIndex + 1);
             }
             iBook = int.Parse(arrBCV[0]);
             iChapter = int.Parse(arrBCV[1]);
-            iVerse = int.Parse(strT);
+            iVerse = int.Parse(sHistory);
             sBibleVersions[0] = alHistoryB1[iCurHistory].ToString();
             sBibleVersions[1] = alHistoryB2[iCurHistory].ToString();
             sBibleVersions[2] = alHistoryB3[iCurHistory].ToString();
@@ -1035,11 +1034,11 @@ namespace Bethlehem
             }
             else if (sender == btnNextChapter || sender == menuNextChapter)
             {
-                int iNum = bibleinfo.getChapterNumber(iBook);
+                int iChapterMax = bibleinfo.getChapterNumber(iBook);
                 // This is incremented and then compared with the count. For example, 50 chapters
                 // and iChapter 49 give 50, which moves to chapter 0 of the next book.
                 iChapter++;
-                if (iNum == iChapter)
+                if (iChapterMax == iChapter)
                 {
                     if (iBook == 65)
                         iBook = 0;
@@ -1102,9 +1101,9 @@ namespace Bethlehem
         {
             FormBCV formBCV = new FormBCV();
             // This is the non-client height, so the dialog opens just under btnBCV.
-            int iNC = this.Height - this.ClientRectangle.Height;
+            int iTitleHeight = this.Height - this.ClientRectangle.Height;
             formBCV.Left = this.Left + btnBCV.Left;
-            formBCV.Top = this.Top + iNC + btnBCV.Height;
+            formBCV.Top = this.Top + iTitleHeight + btnBCV.Height;
             formBCV.iBook = iBook;
             formBCV.iChapter = iChapter;
             formBCV.iVerse = iVerse;
@@ -1149,9 +1148,9 @@ namespace Bethlehem
             }
             else if (sender == btnNextVerse || sender == menuNextVerse)
             {
-                int iVM = bibleinfo.getVerseNumber(iBook, iChapter);
+                int iVerseMax = bibleinfo.getVerseNumber(iBook, iChapter);
                 // The next verse is V(iVerse + 2), and it is bounded by the chapter's verse count.
-                if (iVerse + 1 < iVM)
+                if (iVerse + 1 < iVerseMax)
                 {
                     HtmlElement element = wbB1.Document.GetElementById("V" + (iVerse + 2).ToString());
                     if (element != null)

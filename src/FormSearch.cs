@@ -466,7 +466,7 @@ namespace Bethlehem
             iFoundNumber = 0;
 
             string sBCV = "";
-            string sBCV001 = "";
+            string sBCVLink = "";
             alFoundVerses.Clear();
 
             while (rs.Read())
@@ -491,13 +491,13 @@ namespace Bethlehem
                     sText = sText.Replace("*", "</font><br>");
                 }
 
-                sBCV001 = rs["book"].ToString() + '/' + rs["chapter"].ToString() + ':' + rs["verse"].ToString();
+                sBCVLink = rs["book"].ToString() + '/' + rs["chapter"].ToString() + ':' + rs["verse"].ToString();
                 // Book numbers are 1-based in the data, while the name lookups take a 0-based
                 // index.
                 sBCV = ((bBookNameAbbr) ? bibleinfo.getShortBookName(Int32.Parse(rs["book"].ToString()) - 1) : bibleinfo.getFullBookName(Int32.Parse(rs["book"].ToString()) - 1)) + ((bIsBCSpace) ? " " : "") + rs["chapter"].ToString() + ":" + rs["verse"].ToString();
                 // The anchor id is "V" plus book/chapter:verse. The link carries the same value
                 // under the bcv: scheme.
-                sBCV = "<a id='V" + sBCV001 + "'></a><a href='bcv:" + sBCV001 + "'><b>" + aBCVPTS[0] + sBCV + aBCVPTS[1] + "</b></a>";
+                sBCV = "<a id='V" + sBCVLink + "'></a><a href='bcv:" + sBCVLink + "'><b>" + aBCVPTS[0] + sBCV + aBCVPTS[1] + "</b></a>";
 
                 alFoundVerses.Add("<div class='dent'><b><font color='navy'>" + sBCV + "</font></b><br>" + sText + "</div><br>");
             }
@@ -554,15 +554,15 @@ namespace Bethlehem
             lblPage.Text = (iCurPage + 1) + "/" + iTotalPage;
             lblPage.Refresh();
 
-            string sTemp = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sColor2 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
+            string sHtmlHead = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sColor2 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
             string sResult = "";
             string sTemp2 = "</body></html>";
 
             // The occurrence count is shown only for a single word. For more words, iFoundNumber
             // stays 0 and is left out.
-            string sTemp3 = GetFoundWords();
+            string sFoundWords = GetFoundWords();
             if (iHowManyWords == 1)
-                sTemp3 += " : " + iFoundNumber + " 회";
+                sFoundWords += " : " + iFoundNumber + " 회";
 
             for (int i = iBegin; i < iEnd; i++)
             {
@@ -573,16 +573,16 @@ namespace Bethlehem
             }
             sResult += sTemp2;
 
-            string sTemp4 = "";
+            string sPageEndBR = "";
             // The trailing blank lines let the last entries be scrolled up to the top of the pane.
             for (int i = 0; i < 35; i++)
-                sTemp4 += "<br>";
+                sPageEndBR += "<br>";
 
-            wbLeft.DocumentText = sTemp + 
+            wbLeft.DocumentText = sHtmlHead + 
                     "◆ " + sCurHbGrk + " : " + ((bBookNameAbbr) ? bibleinfo.getShortBookName(cbbBook1.SelectedIndex) : bibleinfo.getFullBookName(cbbBook1.SelectedIndex)) + "~" + ((bBookNameAbbr) ? bibleinfo.getShortBookName(cbbBook2.SelectedIndex) : bibleinfo.getFullBookName(cbbBook2.SelectedIndex)) + " : " +
                     iFoundVerse + " 절. &nbsp;&nbsp;<font color='purple'>[쪽: " + (iCurPage + 1) + "/" + iTotalPage + "]</font><br>" +
-                    "◎ " + sTemp3.Trim() + ".<br><br>" +
-                    sResult + sTemp4;
+                    "◎ " + sFoundWords.Trim() + ".<br><br>" +
+                    sResult + sPageEndBR;
         }
 
         private void BrowserRightFillCode()
@@ -676,11 +676,11 @@ namespace Bethlehem
             rs.Close();
             conn.Close();
 
-            string sTemp = "";
+            string sPageEndBR = "";
             for (int i = 0; i < 35; i++)
-                sTemp += "<br>";
+                sPageEndBR += "<br>";
 
-            wbRight.DocumentText = sResult + sVerses + sTemp + "</body></html>";
+            wbRight.DocumentText = sResult + sVerses + sPageEndBR + "</body></html>";
             btnToMain.Visible = true;
         }
 
@@ -689,16 +689,16 @@ namespace Bethlehem
             string[] asColors = { "red", "blue", "magenta" };
             string sTemp = sBText;
 
-            string[] asWords2 = { "", "", "" };
-            string[] asTemp = { "@RSWord0@", "@RSWord1@", "@RSWord2@" };
+            string[] asTaggedWords = { "", "", "" };
+            string[] asPlaceholders = { "@RSWord0@", "@RSWord1@", "@RSWord2@" };
 
             for (int i = 0; i < iHowManyWords; i++)
-                asWords2[i] = "<W" + asWords[i] + ">";
+                asTaggedWords[i] = "<W" + asWords[i] + ">";
 
             if (bVerseFound)
             {
                 for (int i = 0; i < iHowManyWords; i++)
-                    sTemp = sTemp.Replace(asWords2[i], asTemp[i]);
+                    sTemp = sTemp.Replace(asTaggedWords[i], asPlaceholders[i]);
             }
 
             // '>' is replaced before "<W" because the inserted markup itself contains '>'.
@@ -710,7 +710,7 @@ namespace Bethlehem
             {
                 // Each searched code keeps its input position's colour: red, blue, magenta.
                 for (int i = 0; i < iHowManyWords; i++)
-                    sTemp = sTemp.Replace(asTemp[i], " <font color='" + asColors[i] + "'><u><b>" + asWords[i] + "</b></u></font>");
+                    sTemp = sTemp.Replace(asPlaceholders[i], " <font color='" + asColors[i] + "'><u><b>" + asWords[i] + "</b></u></font>");
             }
 
             return sTemp;
@@ -720,9 +720,9 @@ namespace Bethlehem
         /// Counts non-overlapping occurrences by cutting the text after each match. For example,
         /// "aaa" searched for "aa" gives 1.
         /// </summary>
-        private int GetHowManyNumberCode(string sVerseTt, string sWord1)
+        private int GetHowManyNumberCode(string sVerseText, string sWord1)
         {
-            string sText = sVerseTt;
+            string sText = sVerseText;
             bool bMore = true;
             int iPosition = 0;
             int iHowMany = 0;
@@ -839,7 +839,7 @@ namespace Bethlehem
             iFoundNumber = 0;
 
             string sBCV = "";
-            string sBCV001 = "";
+            string sBCVLink = "";
             alFoundVerses.Clear();
 
             while (rs.Read())
@@ -852,9 +852,9 @@ namespace Bethlehem
 
                 sText = TextToFormatText(sText);
 
-                sBCV001 = rs["book"].ToString() + '/' + rs["chapter"].ToString() + ':' + rs["verse"].ToString();
+                sBCVLink = rs["book"].ToString() + '/' + rs["chapter"].ToString() + ':' + rs["verse"].ToString();
                 sBCV = ((bBookNameAbbr) ? bibleinfo.getShortBookName(Int32.Parse(rs["book"].ToString()) - 1) : bibleinfo.getFullBookName(Int32.Parse(rs["book"].ToString()) - 1)) + ((bIsBCSpace) ? " " : "") + rs["chapter"].ToString() + ":" + rs["verse"].ToString();
-                sBCV = "<a href='bcv:" + sBCV001 + "'><b>" + aBCVPTS[0] + sBCV + aBCVPTS[1] + "</b></a>";
+                sBCV = "<a href='bcv:" + sBCVLink + "'><b>" + aBCVPTS[0] + sBCV + aBCVPTS[1] + "</b></a>";
 
                 // The layout depends on whether the reference comes before or after the text.
                 // bCCBNewLine adds a blank line after each entry.
@@ -920,22 +920,22 @@ namespace Bethlehem
             lblPage.Text = (iCurPage + 1) + "/" + iTotalPage;
             lblPage.Refresh();
 
-            string sSBCP;
-            string sCVOTBP;
+            string sTextIndent;
+            string sPaddingLeft;
             if (bSearchBCVFront)
             {
                 // When the reference leads, a hanging indent is used. When it trails, there is no
                 // hanging indent and a small fixed left padding.
-                sSBCP = sIndentVerse;
-                sCVOTBP = sIndentVerse;
+                sTextIndent = sIndentVerse;
+                sPaddingLeft = sIndentVerse;
             }
             else
             {
-                sSBCP = "0";
-                sCVOTBP = "0.5";
+                sTextIndent = "0";
+                sPaddingLeft = "0.5";
             }
 
-            string sTemp = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sSBCP + "em; padding-left:" + sCVOTBP + "em;} body {background-color:'" + sColor[0] + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
+            string sHtmlHead = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sTextIndent + "em; padding-left:" + sPaddingLeft + "em;} body {background-color:'" + sColor[0] + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
             string sResult = "";
             string sTemp2 = "</body></html>";
 
@@ -948,17 +948,17 @@ namespace Bethlehem
             }
             sResult += sTemp2;
 
-            string sTemp4 = "";
+            string sFoundWords = "";
 
-            sTemp4 = GetFoundWords();
+            sFoundWords = GetFoundWords();
 
             if (iHowManyWords == 1)
-                sTemp4 += ": " + iFoundNumber + " 회";
+                sFoundWords += ": " + iFoundNumber + " 회";
 
-            wbLeft.DocumentText = sTemp + 
+            wbLeft.DocumentText = sHtmlHead + 
                     "◆ " + cbbBible.SelectedItem.ToString() + " : " + ((bBookNameAbbr) ? bibleinfo.getShortBookName(cbbBook1.SelectedIndex) : bibleinfo.getFullBookName(cbbBook1.SelectedIndex)) + "~" + ((bBookNameAbbr) ? bibleinfo.getShortBookName(cbbBook2.SelectedIndex) : bibleinfo.getFullBookName(cbbBook2.SelectedIndex)) + " : " +
                     iFoundVerse + " 절. &nbsp;&nbsp;<font color='purple'>[쪽: " + (iCurPage + 1) + "/" + iTotalPage + "]</font><br>" +
-                    "◎ " + sTemp4.Trim() + ".<br><br>" +
+                    "◎ " + sFoundWords.Trim() + ".<br><br>" +
                     sResult;
         }
 
@@ -969,17 +969,17 @@ namespace Bethlehem
         private string GetFoundWords()
         {
             string[] asColors = { "red", "blue", "magenta" };
-            string ss = "";
+            string sFoundWords = "";
 
             for (int i = 0; i < iHowManyWords; i++)
-                ss += "<font color='" + asColors[i] + "'>" + asWords[i] + "</font>" + ((i + 1 == iHowManyWords) ? " " : ", ");
+                sFoundWords += "<font color='" + asColors[i] + "'>" + asWords[i] + "</font>" + ((i + 1 == iHowManyWords) ? " " : ", ");
 
-            return ss;
+            return sFoundWords;
         }
 
-        private int GetHowManyNumber(string sVerseTt, string sWord1)
+        private int GetHowManyNumber(string sVerseText, string sWord1)
         {
-            string sText = sVerseTt;
+            string sText = sVerseText;
             bool bMore = true;
             int iPosition = 0;
             int iHowMany = 0;
@@ -1029,20 +1029,20 @@ namespace Bethlehem
         {
             if (iKind == 1)
             {
-                string s_gcScheme = null;
-                string s_gsBCVID = "";
+                string sScheme = null;
+                string sLinkBCV = "";
 
-                try { s_gcScheme = e.Url.Scheme; }
+                try { sScheme = e.Url.Scheme; }
                 catch { }
 
-                if (s_gcScheme == "bcv")
+                if (sScheme == "bcv")
                 {
                     // Drops the "bcv:" prefix. The rest is "book/chapter:verse", for example
                     // "bcv:1/3:16" gives 1, 3 and 16, with book 1-based.
-                    s_gsBCVID = e.Url.AbsoluteUri.Substring(4);
-                    iIDs[0] = Int32.Parse(s_gsBCVID.Substring(0, s_gsBCVID.IndexOf("/")));
-                    iIDs[1] = Int32.Parse(s_gsBCVID.Substring((s_gsBCVID.IndexOf("/") + 1), s_gsBCVID.IndexOf(":") - s_gsBCVID.IndexOf("/") - 1));
-                    iIDs[2] = Int32.Parse(s_gsBCVID.Substring(s_gsBCVID.IndexOf(":") + 1)); // 구절
+                    sLinkBCV = e.Url.AbsoluteUri.Substring(4);
+                    iIDs[0] = Int32.Parse(sLinkBCV.Substring(0, sLinkBCV.IndexOf("/")));
+                    iIDs[1] = Int32.Parse(sLinkBCV.Substring((sLinkBCV.IndexOf("/") + 1), sLinkBCV.IndexOf(":") - sLinkBCV.IndexOf("/") - 1));
+                    iIDs[2] = Int32.Parse(sLinkBCV.Substring(sLinkBCV.IndexOf(":") + 1)); // 구절
 
                     iGotoVerse = iIDs[2];
 
@@ -1052,12 +1052,12 @@ namespace Bethlehem
             }
             else
             {
-                string s_gcScheme = null;
+                string sScheme = null;
 
-                try { s_gcScheme = e.Url.Scheme; }
+                try { sScheme = e.Url.Scheme; }
                 catch { }
 
-                if (s_gcScheme == "bcv")
+                if (sScheme == "bcv")
                 {
                     // Same parsing as the word-search branch. The "V" prefix is then added to
                     // match the anchor ids written in the results.
@@ -1245,36 +1245,36 @@ namespace Bethlehem
                 // Scrolls to the anchor three verses earlier, so the target appears with some
                 // context above it. For verses 1 to 3 no element is found, and no scroll happens.
                 iGotoVerse = iGotoVerse - 3;
-                HtmlElement html = wbRight.Document.GetElementById("V" + iGotoVerse);
-                if (html != null)
+                HtmlElement hElement = wbRight.Document.GetElementById("V" + iGotoVerse);
+                if (hElement != null)
                 {
                     if (iGotoVerse > 0)
-                        html.ScrollIntoView(true); // 맨위에 위치됨.
+                        hElement.ScrollIntoView(true); // 맨위에 위치됨.
                 }
             }
             else
             {
-                int iInt;
+                int iVerseBack;
                 // Parse-text entries are tall, so no context offset is used there. Plain code text
                 // backs off two verses.
                 if (sCurHbGrk.Contains("원전분해"))
-                    iInt = 0;
+                    iVerseBack = 0;
                 else
-                    iInt = 2;
+                    iVerseBack = 2;
 
-                String sTemp = "";
+                String sAnchorID = "";
                 // After a fresh search sBCVID is "[없음]", which matches no element, so the right
                 // pane is not scrolled.
                 if (bIsFromFind == true)
-                    sTemp = sBCVID;
+                    sAnchorID = sBCVID;
                 else
-                    sTemp = "V" + (iGotoVerse - iInt).ToString();
+                    sAnchorID = "V" + (iGotoVerse - iVerseBack).ToString();
 
-                HtmlElement html = wbRight.Document.GetElementById(sTemp);
-                if (html != null)
+                HtmlElement hElement = wbRight.Document.GetElementById(sAnchorID);
+                if (hElement != null)
                 {
                     if (iGotoVerse > 0)
-                        html.ScrollIntoView(true); // 맨위에 위치됨.
+                        hElement.ScrollIntoView(true); // 맨위에 위치됨.
                 }
             }
 

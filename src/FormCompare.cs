@@ -264,8 +264,7 @@ namespace Bethlehem
                 return sHtml;
             }
 
-            SQLiteConnection conn = null;
-            conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + sPathAndFileName + ";");
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + sPathAndFileName + ";");
             conn.Open();
             // The bible file stores book and chapter 1-based, while the fields are 0-based. For
             // example, iBook 18 and iChapter 118 query book 19, chapter 119. Rows are ordered by
@@ -789,7 +788,7 @@ namespace Bethlehem
         private void tbDInput_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter records the position before the jump, so Back returns to it.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == 13)
             {
                 e.Handled = true;
                 bIsHistoryGoing = false;                
@@ -800,8 +799,7 @@ namespace Bethlehem
 
         private void DInput()
         {
-            int[] iArrayBCV = new int[5];
-            iArrayBCV = bibleinfo.GetBCVfromText(tbDInput.Text, iBook, iChapter);
+            int[] iArrayBCV = bibleinfo.GetBCVfromText(tbDInput.Text, iBook, iChapter);
             // A zero in element 3 means the text gave no reference, and nothing moves. Elements 0
             // to 2 are book, chapter and verse, indexed like the fields.
             if (iArrayBCV[3] == 0)
@@ -1338,7 +1336,7 @@ namespace Bethlehem
             // clipboard stays cleared.
             Clipboard.Clear();
             (this.Controls.Find(sWebBrowserID, true)[0] as WebBrowser).Document.ExecCommand("Copy", false, null);
-            if(Clipboard.ContainsText() == true)
+            if(Clipboard.ContainsText())
             {
                 tbTemp.Text = Clipboard.GetText();
                 if (tbTemp.Text.Length > 0)

@@ -579,8 +579,7 @@ namespace Bethlehem
                 }
             }
             //----
-            SQLiteConnection m_dbConnection = null;
-            m_dbConnection = new SQLiteConnection("Data Source=" + sPath + ";");
+            SQLiteConnection m_dbConnection = new SQLiteConnection("Data Source=" + sPath + ";");
             m_dbConnection.Open();
             // Limiting to chapter <= iHChapterLast keeps the text-only chapters out of search
             // results.

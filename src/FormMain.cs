@@ -428,8 +428,7 @@ namespace Bethlehem
                 volumeHtml += "데이터 파일(" + sDBPath + ")이 존재하지 않습니다.</body></html>";
                 return volumeHtml;
             }
-            SQLiteConnection sqlCon = null;
-            sqlCon = new SQLiteConnection("Data Source=" + sDBPath + ";");
+            SQLiteConnection sqlCon = new SQLiteConnection("Data Source=" + sDBPath + ";");
             sqlCon.Open();
             SQLiteDataReader sqlReader = new SQLiteCommand("select * from bible where book = " + (iBook + 1).ToString() + " and chapter = " + (iChapter + 1).ToString() + " order by verse", sqlCon).ExecuteReader();
             string cell = "";
@@ -647,8 +646,7 @@ namespace Bethlehem
 
         private void DInput()
         {
-            int[] iNums = new int[5];
-            iNums = bibleinfo.GetBCVfromText(tbDInput.Text, iBook, iChapter);
+            int[] iNums = bibleinfo.GetBCVfromText(tbDInput.Text, iBook, iChapter);
             if ( iNums[3] == 0) return; // fail
             else if ( iBook == iNums[0] && iChapter == iNums[1])
             {

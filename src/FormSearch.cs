@@ -182,8 +182,7 @@ namespace Bethlehem
             }
 
             // 66 books, combo indexes 0..65. Index 39 is the first New Testament book.
-            string[] sBook = new string[66]; //성경 권 수
-            bibleinfo.getBibleFullNameAll().CopyTo(sBook, 0); //성경 전체 이름
+            string[] sBook = bibleinfo.getBibleFullNameAll(); //성경 전체 이름
 
             SettingPTSNewLine();
 
@@ -431,7 +430,7 @@ namespace Bethlehem
 
             // Code data files are ".sdb" and live beside the executable. Word-search files are
             // ".bdb".
-            string sFullPath = AppDomain.CurrentDomain.BaseDirectory.ToString() + sCurHbGrk + ".sdb";
+            string sFullPath = AppDomain.CurrentDomain.BaseDirectory + sCurHbGrk + ".sdb";
 
             if (!File.Exists(sFullPath))
             {
@@ -450,8 +449,7 @@ namespace Bethlehem
                     sCondition += "btext like @w" + i + " and ";
             }
 
-            SQLiteConnection conn = null;
-            conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
             conn.Open();
             // Combo indexes are 0-based and stored book numbers are 1-based, so this selects books
             // iBookSelect1+1 through iBookSelect2+1. The Old Testament button sets 0..38, which
@@ -556,7 +554,6 @@ namespace Bethlehem
 
             string sHtmlHead = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sColor2 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
             string sResult = "";
-            string sTemp2 = "</body></html>";
 
             // The occurrence count is shown only for a single word. For more words, iFoundNumber
             // stays 0 and is left out.
@@ -571,7 +568,7 @@ namespace Bethlehem
 
                 sResult += alFoundVerses[i];
             }
-            sResult += sTemp2;
+            sResult += "</body></html>";
 
             string sPageEndBR = "";
             // The trailing blank lines let the last entries be scrolled up to the top of the pane.
@@ -603,7 +600,7 @@ namespace Bethlehem
 
             string sResult = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sColor3 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
 
-            string sFullPath = AppDomain.CurrentDomain.BaseDirectory.ToString() + sCurHbGrk + ".sdb";
+            string sFullPath = AppDomain.CurrentDomain.BaseDirectory + sCurHbGrk + ".sdb";
 
             if (!File.Exists(sFullPath))
             {
@@ -614,8 +611,7 @@ namespace Bethlehem
 
             string sCondition = "book = " + iIDs[0] + " and chapter = " + iIDs[1];
 
-            SQLiteConnection conn = null;
-            conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
             conn.Open();
             SQLiteDataReader rs = new SQLiteCommand("select * from bible where " + sCondition + " order by book, chapter, verse", conn).ExecuteReader();
 
@@ -807,7 +803,7 @@ namespace Bethlehem
         {
             string sResult = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} body {background-color:'" + sColor[0] + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
 
-            string sFullPath = AppDomain.CurrentDomain.BaseDirectory.ToString() + sCurBible + ".bdb";
+            string sFullPath = AppDomain.CurrentDomain.BaseDirectory + sCurBible + ".bdb";
 
             if (!File.Exists(sFullPath))
             {
@@ -825,15 +821,13 @@ namespace Bethlehem
                     sCondition += "btext like @w" + i + " and ";
             }
 
-            SQLiteConnection conn = null;
-            conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
             conn.Open();
             SQLiteCommand cmd = new SQLiteCommand("PRAGMA case_sensitive_like = true; select * from bible where book > " + iBookSelect1 + " and book <= " + (iBookSelect2 + 1) + " and " + sCondition + " order by book, chapter, verse", conn);
             for (int i = 0; i < iHowManyWords; i++)
                 cmd.Parameters.AddWithValue("@w" + i, "%" + asWords[i] + "%");
             SQLiteDataReader rs = cmd.ExecuteReader();
 
-            string sTemp = "";
             string sText = "";
             iFoundVerse = 0;
             iFoundNumber = 0;
@@ -876,8 +870,6 @@ namespace Bethlehem
                 }
             }
             iFoundVerseTotal = iFoundVerse;
-
-            sTemp = "</body></html>";
 
             rs.Close();
             conn.Close();
@@ -937,7 +929,6 @@ namespace Bethlehem
 
             string sHtmlHead = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sTextIndent + "em; padding-left:" + sPaddingLeft + "em;} body {background-color:'" + sColor[0] + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
             string sResult = "";
-            string sTemp2 = "</body></html>";
 
             for (int i = iBegin; i < iEnd; i++)
             {
@@ -946,11 +937,9 @@ namespace Bethlehem
 
                 sResult = sResult + alFoundVerses[i];
             }
-            sResult += sTemp2;
+            sResult += "</body></html>";
 
-            string sFoundWords = "";
-
-            sFoundWords = GetFoundWords();
+            string sFoundWords = GetFoundWords();
 
             if (iHowManyWords == 1)
                 sFoundWords += ": " + iFoundNumber + " 회";
@@ -1081,7 +1070,7 @@ namespace Bethlehem
         {
             string sResult = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em} body {background-color:'" + sColor[1] + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
 
-            string sFullPath = AppDomain.CurrentDomain.BaseDirectory.ToString() + sCurBible + ".bdb";
+            string sFullPath = AppDomain.CurrentDomain.BaseDirectory + sCurBible + ".bdb";
 
             if (!File.Exists(sFullPath))
             {
@@ -1090,8 +1079,7 @@ namespace Bethlehem
                 return;
             }
 
-            SQLiteConnection conn = null;
-            conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + sFullPath + ";");
             conn.Open();
 
             string sBC = (bBookNameAbbr ? bibleinfo.getShortBookName(iIDs[0] - 1) : bibleinfo.getFullBookName(iIDs[0] - 1)) + ((bIsBCSpace) ? " " : "") + iIDs[1] + ":";
@@ -1265,7 +1253,7 @@ namespace Bethlehem
                 String sAnchorID = "";
                 // After a fresh search sBCVID is "[없음]", which matches no element, so the right
                 // pane is not scrolled.
-                if (bIsFromFind == true)
+                if (bIsFromFind)
                     sAnchorID = sBCVID;
                 else
                     sAnchorID = "V" + (iGotoVerse - iVerseBack).ToString();

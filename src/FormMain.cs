@@ -518,12 +518,12 @@ namespace Bethlehem
 
         private void GetBibleVersionFileList()  // this is used only one time, when no "BibleVersionList" in Properties is recognized
         {
-            DirectoryInfo diXL = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            DirectoryInfo diAppBase = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             ArrayList alNumText = new ArrayList();
             ArrayList alAsciiText = new ArrayList();
             ArrayList alNumTextCol = new ArrayList();
             alAsciiText.Clear();
-            FileInfo[] fis = diXL.GetFiles("*.bdb");
+            FileInfo[] fis = diAppBase.GetFiles("*.bdb");
             alNumText.Clear();
             foreach (FileInfo fi in fis)
             {
@@ -548,7 +548,7 @@ namespace Bethlehem
         private void GetDataFileList()
         {
             string[] sa = new string[2] { "cdb", "sdb" };
-            DirectoryInfo diXL = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            DirectoryInfo diAppBase = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             ArrayList alNumText = new ArrayList();
             ArrayList alAsciiText = new ArrayList();
             ArrayList alNumTextCol = new ArrayList();
@@ -557,7 +557,7 @@ namespace Bethlehem
             for (int ix = 0; ix < 2; ix++)
             {
                 alAsciiText.Clear();
-                FileInfo[] fis = diXL.GetFiles("*." + sa[ix]);
+                FileInfo[] fis = diAppBase.GetFiles("*." + sa[ix]);
                 alNumText.Clear();
                 foreach (FileInfo fi in fis)
                 {

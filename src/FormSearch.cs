@@ -44,7 +44,7 @@ namespace Bethlehem
         private string sBCVID = "";
         private bool bIsFromFind = true;
         private bool bIsBookShow, bIsChapterShow;
-        private string sColor2, sColor3;
+        private string sCodeLeftColor, sCodeRightColor;
 
         private string sFontSizeHeb, sFontSizeGrk;
         public string sCurHbGrk = "";
@@ -154,8 +154,8 @@ namespace Bethlehem
                 Width = Properties.Settings.Default.HbGrkWidth;
                 Height = Properties.Settings.Default.HbGrkHeight;
 
-                sColor2 = Properties.Settings.Default.BackColor2;
-                sColor3 = Properties.Settings.Default.BackColor1;
+                sCodeLeftColor = Properties.Settings.Default.BackColor2;
+                sCodeRightColor = Properties.Settings.Default.BackColor1;
 
                 sFontName = Properties.Settings.Default.FontName;
                 sFontSize = Properties.Settings.Default.FontSize;
@@ -177,8 +177,8 @@ namespace Bethlehem
                 tbWord2.ImeMode = ImeMode.Alpha;
                 tbWord3.ImeMode = ImeMode.Alpha;
 
-                wbLeft.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> body {background-color:'" + sColor2 + "';} </style> </head><body></body></html>";
-                wbRight.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} body {background-color:'" + sColor3 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
+                wbLeft.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> body {background-color:'" + sCodeLeftColor + "';} </style> </head><body></body></html>";
+                wbRight.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} body {background-color:'" + sCodeRightColor + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
             }
 
             // 66 books, combo indexes 0..65. Index 39 is the first New Testament book.
@@ -426,7 +426,7 @@ namespace Bethlehem
             else
                 sDivideCodeLineHeight = sLineHeight;
 
-            string sResult = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sColor2 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
+            string sResult = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sCodeLeftColor + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
 
             // Code data files are ".sdb" and live beside the executable. Word-search files are
             // ".bdb".
@@ -552,7 +552,7 @@ namespace Bethlehem
             lblPage.Text = (iCurPage + 1) + "/" + iTotalPage;
             lblPage.Refresh();
 
-            string sHtmlHead = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sColor2 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
+            string sHtmlHead = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sCodeLeftColor + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
             string sResult = "";
 
             // The occurrence count is shown only for a single word. For more words, iFoundNumber
@@ -598,7 +598,7 @@ namespace Bethlehem
                 bIsFParseText = false;
             }
 
-            string sResult = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sColor3 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
+            string sResult = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} .hgparsing {font-family:'" + sHGParseFontName + "'; font-size:" + sHGParseFontSize + "pt;} body {background-color:'" + sCodeRightColor + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sDivideCodeLineHeight + "em } </style> </head><body>";
 
             string sFullPath = AppDomain.CurrentDomain.BaseDirectory + sCurHbGrk + ".sdb";
 
@@ -1217,9 +1217,9 @@ namespace Bethlehem
             }
             else
             {
-                wbLeft.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> body {background-color:'" + sColor2 + "';} </style> </head><body></body></html>";
+                wbLeft.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> body {background-color:'" + sCodeLeftColor + "';} </style> </head><body></body></html>";
                 // The right pane body is left open here, as in the Load setup for the code view.
-                wbRight.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} body {background-color:'" + sColor3 + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
+                wbRight.DocumentText = "<html><head><meta charset='UTF-8'><style type='text/css'> .dent {text-indent:-" + sIndentVerse + "em; padding-left:" + sIndentVerse + "em;} body {background-color:'" + sCodeRightColor + "'; font-family:'" + sFontName + "'; font-size:" + sFontSize + "pt; line-height:" + sLineHeight + "em } </style> </head><body>";
             }
 
             tbWord1.Focus();
